@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Zenletia.VB6;
-using Zenletia.VB6.IO;
 using Zenletia.VB6.Utils;
 namespace RMA
 {

@@ -3,10 +3,6 @@ using VB = Microsoft.VisualBasic;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Compatibility;
 using Zenletia.VB6;
-using Zenletia.VB6.Collections;
-using Zenletia.VB6.Drawing;
-using Zenletia.VB6.DB;
-using Zenletia.VB6.DB.ADODB;
 using Zenletia.VB6.Utils;
 
 namespace RMA

@@ -1,0 +1,7 @@
+namespace UpgradeStubs
+{
+	public enum VBRUN_ScaleModeConstantsEnum
+	{
+		vbCharacters = 4
+	}
+}

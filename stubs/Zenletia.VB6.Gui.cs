@@ -1,0 +1,95 @@
+// Stand-in for the maker's Zenletia.VB6.Gui helpers, which can't be had. Only the members that RMA
+// calls, written from its callers.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Zenletia.VB6.Gui
+{
+    public class ListBoxHelper
+    {
+        public static int GetSelectedIndex(ListBox list)
+        {
+            return list.SelectedIndex;
+        }
+    }
+
+    public static class SSTabHelper
+    {
+        public static int GetSelectedIndex(TabControl tab)
+        {
+            return tab.SelectedIndex;
+        }
+
+        public static void SetSelectedIndex(TabControl tab, int index)
+        {
+            tab.SelectedIndex = index;
+        }
+    }
+
+    public class CommandButtonHelper
+    {
+        /// <summary>VB6 Style: 0 standard, 1 graphical.</summary>
+        public void SetStyle(Button button, int style)
+        {
+            button.FlatStyle = style == 1 ? FlatStyle.Flat : FlatStyle.Standard;
+        }
+    }
+
+    /// <summary>VB6 Form.Print with CurrentX and CurrentY in pixels, kept drawn as AutoRedraw keeps it.</summary>
+    public static class ControlHelper
+    {
+        class Canvas
+        {
+            public float X;
+            public float Y;
+            public readonly List<KeyValuePair<PointF, KeyValuePair<string, Font>>> Lines = new List<KeyValuePair<PointF, KeyValuePair<string, Font>>>();
+        }
+
+        static readonly ConditionalWeakTable<Control, Canvas> canvases = new ConditionalWeakTable<Control, Canvas>();
+
+        static Canvas Of(Control control)
+        {
+            Canvas canvas;
+            if (!canvases.TryGetValue(control, out canvas))
+            {
+                canvas = new Canvas();
+                canvases.Add(control, canvas);
+                control.Paint += delegate(object sender, PaintEventArgs e)
+                {
+                    foreach (var line in canvas.Lines)
+                    {
+                        e.Graphics.DrawString(line.Value.Key, line.Value.Value, Brushes.Black, line.Key);
+                    }
+                };
+            }
+            return canvas;
+        }
+
+        public static void setCurrentX(Control control, double x)
+        {
+            Of(control).X = (float)x;
+        }
+
+        public static void setCurrentY(Control control, double y)
+        {
+            Of(control).Y = (float)y;
+        }
+
+        public static float getCurrentY(Control control)
+        {
+            return Of(control).Y;
+        }
+
+        public static void Print(Control control, object[] items)
+        {
+            Canvas canvas = Of(control);
+            string text = string.Concat(items);
+            canvas.Lines.Add(new KeyValuePair<PointF, KeyValuePair<string, Font>>(new PointF(canvas.X, canvas.Y), new KeyValuePair<string, Font>(text, control.Font)));
+            canvas.X = 0;
+            canvas.Y += control.Font.GetHeight();
+            control.Invalidate();
+        }
+    }
+}
