@@ -35,114 +35,114 @@ namespace RMA
             double tmpX= 2.0;
             double tmpy= 0.0;
             tmpy =  tmpy + 1;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX));
-            ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120));
+            ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] { "VALVITEC DEPARTMENT OF RAODS-RATIONAL METHOD APPLICATION REPORT (BETA Version)" });
             tmpy = tmpy + 2;
             tmpForm.Font = Support.FontChangeSize(tmpForm.Font, 8f);
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Project Name:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             // The thirty @ placeholders make each value a fixed 30-character field so the value
             // column lines up. Every value below uses the same pattern.
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.MyProject.Name, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Project No:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.MyProject.PorjectNo, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Control No:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.MyProject.ControlNo, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Descripition:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.MyProject.Descrpt, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Time/Date:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             // Date and time are joined by the single character Strings.Chr(64) with no spaces
             // here. The printed reports and the display board put a space on each side, and the
             // text files write Date and Time on separate lines.
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.MyProject.Date + Strings.Chr(64) + Module1.MyProject.Time, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Designer:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.MyProject.Designer, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 2.0;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             // Bold is switched on for the key lines only (culvert ID, slope, time of
             // concentration, intensity, totals and Q) and turned off right after each. The form's
             // font carries over to later Print calls.
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, true); 
             ControlHelper.Print(tmpForm, new object[] {"Culvert ID:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertNo, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, false);
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Return Period:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].ReturnPeriod + " year", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Valvitec Rainfall Zone:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertIntInfo.RainfallZone, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             tmpLenIntervalStr = Module4.DisplayLength(Module1.PjtCulvert[index].CulvertIntInfo.EleRemoteValue, Module1.PjtCulvert[index].CulvertIntInfo.EleRemoteUnit, Module1.PjtCulvert[index].CulvertIntInfo.EleRemote);
             ControlHelper.Print(tmpForm, new object[] {"Elevation of Most Remote Point:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(tmpLenIntervalStr, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpX = 2.0;
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             tmpLenIntervalStr = Module4.DisplayLength(Module1.PjtCulvert[index].CulvertIntInfo.EleCulvertValue, Module1.PjtCulvert[index].CulvertIntInfo.EleCulvertUnit, Module1.PjtCulvert[index].CulvertIntInfo.EleCulvert);
             ControlHelper.Print(tmpForm, new object[] {"Elevation of Culvert Inlet:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(tmpLenIntervalStr, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpX = 2.0;
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, true); 
             ControlHelper.Print(tmpForm, new object[] {"Slope of Channel:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertIntInfo.Slope + " ft/ft", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, false);
             tmpX = 2.0;
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, true); 
             ControlHelper.Print(tmpForm, new object[] {"Time of Concentration:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             // TC holds the corrected time of concentration, so dividing it by Factor4TC recovers
             // the uncorrected figure. For example, TC 24 with factor 1.2 prints 20.00 min. The
             // "00.00" pattern forces two integer digits, so 5.5 prints as 05.50.
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(StringsHelper.Format(Module1.PjtCulvert[index].CulvertIntInfo.TC / Module1.PjtCulvert[index].CulvertIntInfo.Factor4TC, "00.00") + " min", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, false);
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Time of Cocentration Correction Factor:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertIntInfo.Factor4TC, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Corrected Time of Concentration:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             // The corrected value is printed as stored, without the "00.00" pattern, so its number
             // of decimals follows the value itself.
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertIntInfo.TC + " min", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, true); 
             ControlHelper.Print(tmpForm, new object[] {"Rainfall Intensity (I):" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertI + " in/hr", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, false);
             tmpy = tmpy + 2.0;
@@ -165,14 +165,14 @@ namespace RMA
                     Module1.ScreenPage = 1;
                     return;
                 }
-                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                 ControlHelper.Print(tmpForm, new object[] {Module1.PjtCulvert[index].CulvertLot[intX].Surface });
-                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(25)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(25 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                 // Each lot's area text comes from Module4.DisplayArea using the lot's
                 // AreaUnitEntered. The total further down always carries a fixed "acres" label.
                 strA = Module4.DisplayArea(Module1.PjtCulvert[index].CulvertLot[intX].AreaUnitEntered, Module1.PjtCulvert[index].CulvertLot[intX].Area);
                 ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(strA, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
-                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(52)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(52 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                 // C is printed as stored in a five-character field here. The printed and file
                 // reports format it to two decimals first.
                 ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertLot[intX].RunoffCoeff, "@@@@@")});
@@ -189,21 +189,21 @@ namespace RMA
             }
             
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, true); 
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Total Area (A):" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertA + " acres", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Weighted C:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertC, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, false);
             tmpy = tmpy + 2.0;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, true); 
             ControlHelper.Print(tmpForm, new object[] {"Q=CIA:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             // With A in acres and i in in/hr, Q = C·i·A comes out directly in cfs. The product is
             // rounded to one decimal through the "0.0" pattern and parsed back. For example, C
             // 0.45, i 4.2 and A 12 give 22.68, which is kept as 22.7.
@@ -236,7 +236,7 @@ namespace RMA
             double tmpX = 2.0;
             double tmpy = 0.0;
             tmpy = tmpy + 1;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             double qValueCFS = 0;
             double qValueCMS = 0;
             // Rows for page P run from 30·(P−2)+12 to 30·(P−2)+41. For example, page 2 covers
@@ -246,14 +246,14 @@ namespace RMA
                 // Past the last lot the method returns at once, so a page that is not full never
                 // reaches the Show call or the MorePage check at the end.
                 if (intX > (CountIndex - 1)) { return; }
-                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX));
-                ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120));
+                ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                 ControlHelper.Print(tmpForm, new object[] { Module1.PjtCulvert[index].CulvertLot[intX].Surface });
-                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(25)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(25 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                 tmpLotDetail = Module4.DisplayArea(Module1.PjtCulvert[index].CulvertLot[intX].AreaUnitEntered, Module1.PjtCulvert[index].CulvertLot[intX].Area);
                 ControlHelper.Print(tmpForm, new object[] { StringsHelper.Format(tmpLotDetail, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@") });
-                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(52));
-                ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(52 * 120));
+                ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                 ControlHelper.Print(tmpForm, new object[] { StringsHelper.Format(Module1.PjtCulvert[index].CulvertLot[intX].RunoffCoeff, "@@@@@") });
                 tmpy = tmpy + 0.7;
 
@@ -268,24 +268,24 @@ namespace RMA
                     // rows. Total Area, Weighted C and Q need about that much: 0.7 between the
                     // first two and 2.0 before Q. With three rows or fewer left, Print2ScreenLast
                     // draws them instead.
-                    if (Microsoft.VisualBasic.Compatibility.VB6.Support.FromPixelsY(frmReport.DefInstance.ClientRectangle.Height, Microsoft.VisualBasic.Compatibility.VB6.ScaleMode.Characters) - ControlHelper.getCurrentY(frmReport.DefInstance) > 3f)
+                    if (Microsoft.VisualBasic.Compatibility.VB6.Support.FromPixelsY(frmReport.DefInstance.ClientRectangle.Height, Microsoft.VisualBasic.Compatibility.VB6.ScaleMode.Characters) - Microsoft.VisualBasic.Compatibility.VB6.Support.FromPixelsY(ControlHelper.getCurrentY(frmReport.DefInstance), Microsoft.VisualBasic.Compatibility.VB6.ScaleMode.Characters) > 3f)
                     {
                         tmpForm.Font = Microsoft.VisualBasic.Compatibility.VB6.Support.FontChangeBold(tmpForm.Font, true);
-                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                         ControlHelper.Print(tmpForm, new object[] { "Total Area (A):" });
-                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                         ControlHelper.Print(tmpForm, new object[] { StringsHelper.Format(Module1.PjtCulvert[index].CulvertA + " acres", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@") });
                         tmpy = tmpy + 0.7;
-                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                         ControlHelper.Print(tmpForm, new object[] { "Weighted C:" });
-                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                         ControlHelper.Print(tmpForm, new object[] { StringsHelper.Format(Module1.PjtCulvert[index].CulvertC, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@") });
                         tmpForm.Font = Microsoft.VisualBasic.Compatibility.VB6.Support.FontChangeBold(tmpForm.Font, false);
                         tmpy = tmpy + 2.0;
-                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                         tmpForm.Font = Microsoft.VisualBasic.Compatibility.VB6.Support.FontChangeBold(tmpForm.Font, true);
                         ControlHelper.Print(tmpForm, new object[] { "Q=CIA:" });
-                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+                        ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
                         qValueCFS = double.Parse(StringsHelper.Format(Module1.PjtCulvert[index].CulvertC * Module1.PjtCulvert[index].CulvertI * Module1.PjtCulvert[index].CulvertA, "0.0"));
                         qValueCMS = double.Parse(StringsHelper.Format(0.0283 * qValueCFS, "0.0"));
                         ControlHelper.Print(tmpForm, new object[] { StringsHelper.Format(Conversion.Str(qValueCFS).Trim() + " cfs (" + Conversion.Str(qValueCMS).Trim() + " cms)", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@") });
@@ -322,21 +322,21 @@ namespace RMA
             double tmpX= 2.0;
             double tmpy= 1.0;
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, true); 
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Total Area (A):" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertA + " acres", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpy = tmpy + 0.7;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {"Weighted C:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Module1.PjtCulvert[index].CulvertC, "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, false);
             tmpy = tmpy + 2.0;
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(tmpX * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             tmpForm.Font = Support.FontChangeBold(tmpForm.Font, true); 
             ControlHelper.Print(tmpForm, new object[] {"Q=CIA:" });
-            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy));
+            ControlHelper.setCurrentX(tmpForm, Support.TwipsToPixelsX(30 * 120)); ControlHelper.setCurrentY(tmpForm, Support.TwipsToPixelsY(tmpy * 240));
             double qValueCFS = double.Parse(StringsHelper.Format(Module1.PjtCulvert[index].CulvertC * Module1.PjtCulvert[index].CulvertI * Module1.PjtCulvert[index].CulvertA, "0.0"));
             double qValueCMS = double.Parse(StringsHelper.Format(0.0283 * qValueCFS, "0.0"));
             ControlHelper.Print(tmpForm, new object[] {StringsHelper.Format(Conversion.Str(qValueCFS).Trim() + " cfs (" + Conversion.Str(qValueCMS).Trim() + " cms)", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
@@ -1225,7 +1225,7 @@ namespace RMA
 
         /// <summary>
         /// Writes one file with the project block once, followed by the intensity, drainage-area,
-        /// result and summary sections for every element of PjtCulvert. It uses file number 112,
+        /// result and summary sections for each of the CulvertCount culverts. It uses file number 112,
         /// which is closed once after all culverts.
         /// </summary>
         internal static void Print2FileAllCulverts(string FilePath)
@@ -1245,9 +1245,10 @@ namespace RMA
             string tmpLenIntervalStr = string.Empty;
             double valC11 = 0.0;
             double dblQcfs = 0.0;
-            // Every slot from 0 to the upper bound is written. PTC, PLEnd, PUEnd, PLC1, PLC2,
-            // PUC1, PUC2 and SummaryCValue must therefore have an entry for each of those indices.
-            for (int intXj = 0; intXj <= Module1.PjtCulvert.GetUpperBound(0); intXj++)
+            // Every culvert from 0 to CulvertCount - 1, the ones the caller checked, is written.
+            // PTC, PLEnd, PUEnd, PLC1, PLC2, PUC1, PUC2 and SummaryCValue must therefore have an
+            // entry for each of those indices.
+            for (int intXj = 0; intXj <= Module1.CulvertCount - 1; intXj++)
             {
                 Module7.FindSummaryI(Module1.PTC[intXj], Module1.PLEnd[intXj], Module1.PUEnd[intXj], Module1.PLC1[intXj], Module1.PLC2[intXj], Module1.PUC1[intXj], Module1.PUC2[intXj]);
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "[INTENSITY INFO]" });

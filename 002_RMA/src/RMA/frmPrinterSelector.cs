@@ -508,7 +508,7 @@ namespace RMA
 						if (iChkMsg >= 0)
 						{
 							Module1.CulvertIndex = (int) iChkMsg;
-							MessageBox.Show("Information for Culvert ID: \" " + Module1.PjtCulvert[Module1.CurrentCulvertIndex].CulvertNo + " \"  is not sufficient", Application.ProductName);
+							MessageBox.Show("Information for Culvert ID: \" " + Module1.PjtCulvert[iChkMsg].CulvertNo + " \"  is not sufficient", Application.ProductName);
 							return;
 						}
 					}
