@@ -457,6 +457,60 @@ namespace RMA
 			Module1.MyProject.Time = lblTime.Text;
 		}
 		
+		private void txtProjectName_TextChanged(Object eventSender, EventArgs eventArgs)
+		{
+			if (isInitializingComponent)
+			{
+				return;
+			}
+			Module1.MyProject.Name = txtProjectName.Text;
+		}
+		
+		private void txtProjectNo_TextChanged(Object eventSender, EventArgs eventArgs)
+		{
+			if (isInitializingComponent)
+			{
+				return;
+			}
+			Module1.MyProject.PorjectNo = txtProjectNo.Text;
+		}
+		
+		private void txtControlNo_TextChanged(Object eventSender, EventArgs eventArgs)
+		{
+			if (isInitializingComponent)
+			{
+				return;
+			}
+			Module1.MyProject.ControlNo = txtControlNo.Text;
+		}
+		
+		private void txtProDescrpt_TextChanged(Object eventSender, EventArgs eventArgs)
+		{
+			if (isInitializingComponent)
+			{
+				return;
+			}
+			Module1.MyProject.Descrpt = txtProDescrpt.Text;
+		}
+		
+		private void txtDate_TextChanged(Object eventSender, EventArgs eventArgs)
+		{
+			if (isInitializingComponent)
+			{
+				return;
+			}
+			Module1.MyProject.Date = txtDate.Text;
+		}
+		
+		private void txtDesigner_TextChanged(Object eventSender, EventArgs eventArgs)
+		{
+			if (isInitializingComponent)
+			{
+				return;
+			}
+			Module1.MyProject.Designer = txtDesigner.Text;
+		}
+		
 		private void lstAreaInfo_SelectedIndexChanged(Object eventSender, EventArgs eventArgs)
 		{
 			// Scans backwards for the last comma. InStr(I, ...) finds any comma at or after

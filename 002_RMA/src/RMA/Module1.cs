@@ -655,10 +655,10 @@ namespace RMA
 			Module1.AreaUnit[3] = "m*m (m)";
 			// Multiplying an area by its factor gives acres, so acres use 1.0. The m*m factor is
 			// the hectare factor divided by 10,000: 2 hectares * 2.4710 = 4.942 acres, and 5,000
-			// m*m * 0.000247104 = 1.2355 acres. For ft*ft, 1,000 * 2E-05 = 0.02 acres.
+			// m*m * 0.000247104 = 1.2355 acres. For ft*ft, 43,560 * 2.2957E-05 = 1 acre.
 			Module1.ConversionFactor[0] = 1.0;
 			Module1.ConversionFactor[1] = 2.4710436922532533;
-			Module1.ConversionFactor[2] = 2E-05;
+			Module1.ConversionFactor[2] = 2.295684113865932E-05;
 			Module1.ConversionFactor[3] = 0.00024710436922532533;
 			Module1.LengthUnit[0] = "ft";
 			Module1.LengthUnit[1] = "m";

@@ -455,7 +455,7 @@ namespace RMA
 
 				int TotalLotNo = 0;
 				// Sized to exactly CulvertCount, one slot per marker line.
-				Module1.PjtCulvert = new Module1.CulvertInfo[Module1.CulvertCount];
+				Module1.PjtCulvert = Zenletia.VB6.Utils.ArraysHelper.InitializeArray<Module1.CulvertInfo>(Module1.CulvertCount);
 				// Starts at -1 so the first marker line moves it to index 0. Any lot line before
 				// the first marker has no culvert to belong to.
 				TotalCuvertNo = -1;

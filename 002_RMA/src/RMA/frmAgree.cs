@@ -267,6 +267,11 @@ namespace RMA
 		[STAThread]
 		static void  Main()
 		{
+			// The printer list ships beside the executable, as the agreement does; the summary is
+			// a scratch file.
+			Module1.path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\printers.txt";
+			Module1.summarypath = Path.GetTempPath() + "RMAsummary.txt";
+
 			frmAgree f = new frmAgree();
 
             // Agree returns OK and Disagree returns Cancel; anything but OK ends the program

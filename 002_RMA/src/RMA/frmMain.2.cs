@@ -462,7 +462,7 @@ namespace RMA
 				return;
 			}
 
-			int Idx = 0;
+			int Idx = Module1.CulvertIndex;
 			if (Idx < 0)
 			{
 				return;
@@ -691,8 +691,8 @@ namespace RMA
 				soiltype.Value = Strings.LSet(DefInstance.txtUserSurface.Text, soiltype.Value.Length);
 				// In user mode the area text is kept as typed, with no numeric formatting.
 				area.Value = DefInstance.txtArea.Text + " " + strUnit;
-				// The five-character format is written into the four-character C field.
-				c.Value = StringsHelper.Format(DefInstance.txtUserC.Text, "@@@@@");
+				// The four-character format fills the four-character C field.
+				c.Value = StringsHelper.Format(DefInstance.txtUserC.Text, "@@@@");
 				comment.Value = DefInstance.txtDesCrption.Text;
 				lotrecord = "" + soiltype.Value + "," + area.Value + "," + c.Value + "," + comment.Value;
 			}

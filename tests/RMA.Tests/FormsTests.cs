@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RMA.Tests
+{
+    public class FormsTests
+    {
+        /// <summary>A fresh project with one culvert entered as a user does: ID, intensity inputs, two sub-areas, Run.</summary>
+        static frmMain ProjectWithCulvert()
+        {
+            frmMain main = TestApp.NewMain();
+            frmCulvertSelector.DefInstance.Close();
+            main.SSTab1.SelectedIndex = 1;
+            main.cboCulvertNo2.Text = "C1";
+            main.cmdAddCulvertNo2.PerformClick();
+            main.cboCulvertNo2.Text = "C1";
+            main.cboretPeriod.Text = "10";
+            main.cboRFzone.Text = "B";
+            main.txtEleRemote.Text = "120";
+            main.txtEleCulvert.Text = "100";
+            main.txtLenTravel.Text = "1000";
+            main.cboTCFactorList.SelectedIndex = 0;
+            main.cmdIntensity.PerformClick();
+            main.SSTab1.SelectedIndex = 2;
+            AddSubArea(main, 0, "5");
+            AddSubArea(main, 2, "3");
+            main.cmdRun.PerformClick();
+            main.mnuRun_Click(main.mnuRun, EventArgs.Empty);
+            return main;
+        }
+
+        static void AddSubArea(frmMain main, int surface, string acres)
+        {
+            main.cboSurface.SelectedIndex = surface;
+            main.txtArea.Text = acres;
+            main.cboAreaUnit.SelectedIndex = 0;
+            main.cmdAdd.PerformClick();
+        }
+
+        [Fact]
+        public void ReportOfOnlyCulvertDisablesNextAndEnablesPrevious()
+        {
+            ProjectWithCulvert();
+            frmCulvertSelector.DefInstance.cmdReport.PerformClick();
+            frmReport report = frmReport.DefInstance;
+            Assert.True(report.Visible);
+            Assert.False(report.cmdNext.Enabled);
+            Assert.True(report.cmdPrevious.Enabled);
+            report.Close();
+        }
+
+        [Fact]
+        public void DisplayBoardShowsQAndListsLots()
+        {
+            ProjectWithCulvert();
+            frmCulvertSelector.DefInstance.cmdDisplayBoard.PerformClick();
+            Module1.CulvertInfo c = Module1.PjtCulvert[0];
+            Assert.Equal(8.0, c.CulvertA);
+            double q = Math.Round(c.CulvertC * c.CulvertI * c.CulvertA, 1, MidpointRounding.AwayFromZero);
+            Assert.True(q > 0);
+            frmDisplayBoard board = frmDisplayBoard.DefInstance;
+            Assert.StartsWith(q + " cfs", board.lblQ.Text);
+            Assert.Equal(2, board.lstArea.Items.Count);
+            Assert.StartsWith(Module1.Ground[2].Surface, (string) board.lstArea.Items[1]);
+            board.Close();
+        }
+
+        [Fact]
+        public void SummaryFileHoldsSevenPeriodsWithCulvertsOwnMarked()
+        {
+            Module1.summarypath = Path.GetTempFileName();
+            ProjectWithCulvert();
+            frmCulvertSelector.DefInstance.cmdSummary.PerformClick();
+            string[] periods = File.ReadAllLines(Module1.summarypath).Skip(4).Select(r => r.Substring(0, 5).Trim()).ToArray();
+            Assert.Equal(new[] { "2", "5", "*  10", "25", "50", "100", "500" }, periods);
+            Assert.True(frmSummary.DefInstance.Visible);
+            frmSummary.DefInstance.Close();
+            File.Delete(Module1.summarypath);
+        }
+
+        [Fact]
+        public void MapClickSetsZoneByBandAndBoundary()
+        {
+            frmMain main = TestApp.NewMain();
+            MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Pixels: x 100 is left of the A/B band, 410 between the bands, 660 right of the B/C band;
+            // at x 280 (4200 twips) the A/B line lies at y 1736 twips, about 116 pixels.
+            var clicks = new[] { Tuple.Create(100, 200, "A"), Tuple.Create(280, 300, "B"), Tuple.Create(280, 50, "A"), Tuple.Create(660, 200, "C"), Tuple.Create(410, 200, "B") };
+            foreach (var click in clicks)
+            {
+                frmRFzone map = frmRFzone.DefInstance;
+                map.Show();
+                mouseDown.Invoke(map.picMap, new object[] { new MouseEventArgs(MouseButtons.Left, 1, click.Item1, click.Item2, 0) });
+                Assert.Equal(click.Item3, main.lblRFZone.Text);
+                Assert.True(map.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void SelectorLoadCountsCulverts()
+        {
+            frmMain main = TestApp.NewMain();
+            frmCulvertSelector.DefInstance.Close();
+            main.SSTab1.SelectedIndex = 1;
+            foreach (string id in new[] { "C1", "C2" })
+            {
+                main.cboCulvertNo2.Text = id;
+                main.cmdAddCulvertNo2.PerformClick();
+            }
+            main.mnuRun_Click(main.mnuRun, EventArgs.Empty);
+            Assert.Equal(2, Module1.CulvertCount);
+            Assert.Equal(2, frmCulvertSelector.DefInstance.cboCulvertNo3.Items.Count);
+            frmCulvertSelector.DefInstance.Close();
+        }
+    }
+}
