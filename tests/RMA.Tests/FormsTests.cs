@@ -9,36 +9,13 @@ namespace RMA.Tests
 {
     public class FormsTests
     {
-        /// <summary>A fresh project with one culvert entered as a user does: ID, intensity inputs, two sub-areas, Run.</summary>
         static frmMain ProjectWithCulvert()
         {
             frmMain main = TestApp.NewMain();
             frmCulvertSelector.DefInstance.Close();
-            main.SSTab1.SelectedIndex = 1;
-            main.cboCulvertNo2.Text = "C1";
-            main.cmdAddCulvertNo2.PerformClick();
-            main.cboCulvertNo2.Text = "C1";
-            main.cboretPeriod.Text = "10";
-            main.cboRFzone.Text = "B";
-            main.txtEleRemote.Text = "120";
-            main.txtEleCulvert.Text = "100";
-            main.txtLenTravel.Text = "1000";
-            main.cboTCFactorList.SelectedIndex = 0;
-            main.cmdIntensity.PerformClick();
-            main.SSTab1.SelectedIndex = 2;
-            AddSubArea(main, 0, "5");
-            AddSubArea(main, 2, "3");
-            main.cmdRun.PerformClick();
+            TestApp.AddCulvert(main, "C1");
             main.mnuRun_Click(main.mnuRun, EventArgs.Empty);
             return main;
-        }
-
-        static void AddSubArea(frmMain main, int surface, string acres)
-        {
-            main.cboSurface.SelectedIndex = surface;
-            main.txtArea.Text = acres;
-            main.cboAreaUnit.SelectedIndex = 0;
-            main.cmdAdd.PerformClick();
         }
 
         [Fact]

@@ -20,5 +20,34 @@ namespace RMA.Tests
             Application.DoEvents();
             return main;
         }
+
+        /// <summary>Adds a culvert as a user does: its ID, intensity inputs, two sub-areas of 5 and 3 acres, Run.</summary>
+        public static void AddCulvert(frmMain main, string id)
+        {
+            main.SSTab1.SelectedIndex = 1;
+            main.cboCulvertNo2.Text = id;
+            main.cmdAddCulvertNo2.PerformClick();
+            main.cboCulvertNo2.Text = id;
+            main.cboretPeriod.Text = "10";
+            main.cboRFzone.Text = "B";
+            main.txtEleRemote.Text = "120";
+            main.txtEleCulvert.Text = "100";
+            main.txtLenTravel.Text = "1000";
+            // Items 0 and 1 both give factor 1; picking the item already shown would raise no change.
+            main.cboTCFactorList.SelectedIndex = main.cboTCFactorList.SelectedIndex == 0 ? 1 : 0;
+            main.cmdIntensity.PerformClick();
+            main.SSTab1.SelectedIndex = 2;
+            AddSubArea(main, 0, "5");
+            AddSubArea(main, 2, "3");
+            main.cmdRun.PerformClick();
+        }
+
+        static void AddSubArea(frmMain main, int surface, string acres)
+        {
+            main.cboSurface.SelectedIndex = surface;
+            main.txtArea.Text = acres;
+            main.cboAreaUnit.SelectedIndex = 0;
+            main.cmdAdd.PerformClick();
+        }
     }
 }

@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace RMA.Tests
+{
+    public class ReportOutputTests
+    {
+        // Sends the report to a file through frmPrinterSelector's OK, as a user does after choosing the options.
+        static string[] SendToFile(bool currentCulvert)
+        {
+            string file = Path.GetTempFileName();
+            frmPrinterSelector selector = frmPrinterSelector.DefInstance;
+            selector.opt2File.Checked = true;
+            selector.optPrintCulvert.Checked = currentCulvert;
+            selector.optPrintAll.Checked = !currentCulvert;
+            selector.txtFileLocation.Text = file;
+            typeof(frmPrinterSelector).GetMethod("cmdOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(selector, new object[] { selector.cmdOK, EventArgs.Empty });
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            return lines;
+        }
+
+        static string QLine(int index)
+        {
+            Module1.CulvertInfo c = Module1.PjtCulvert[index];
+            return "Q=CiA=" + Math.Round(c.CulvertC * c.CulvertI * c.CulvertA, 1, MidpointRounding.AwayFromZero) + " cfs";
+        }
+
+        [Fact]
+        public void FileForAllCulvertsHoldsEachCulvertWithItsSummary()
+        {
+            frmMain main = TestApp.NewMain();
+            TestApp.AddCulvert(main, "C1");
+            TestApp.AddCulvert(main, "C2");
+            main.mnuRun_Click(main.mnuRun, EventArgs.Empty);
+            frmCulvertSelector.DefInstance.Close();
+            Assert.True(Module1.PjtCulvert.Length > 2);
+            string[] lines = SendToFile(false);
+            Assert.Equal(new[] { "Culvert ID=C1", "Culvert ID=C2" }, lines.Where(l => l.StartsWith("Culvert ID=")));
+            Assert.Equal(2, lines.Count(l => l.StartsWith(QLine(0))));
+            Assert.Equal(2, lines.Count(l => l == "[SUMMARY]"));
+            Assert.Equal(new[] { "----------------------------------------------", "" }, lines.Skip(lines.Length - 2));
+        }
+
+        [Fact]
+        public void FileForCurrentCulvertHoldsItsQ()
+        {
+            frmMain main = TestApp.NewMain();
+            TestApp.AddCulvert(main, "C1");
+            Assert.Contains(SendToFile(true), l => l.StartsWith(QLine(0)));
+        }
+
+        [Fact]
+        public void PrinterGetsCulvertQAndSummary()
+        {
+            frmMain main = TestApp.NewMain();
+            TestApp.AddCulvert(main, "C1");
+            Module4.CheckCulvertB4Run(0);
+            File.Delete(Zenletia.VB6.VB.PrinterHelper.OutputPath);
+            Module6.PrinterSTD(0, 2);
+            string printed = File.ReadAllText(Zenletia.VB6.VB.PrinterHelper.OutputPath);
+            Assert.Contains("C1", printed);
+            Module1.CulvertInfo c = Module1.PjtCulvert[0];
+            Assert.Contains(Math.Round(c.CulvertC * c.CulvertI * c.CulvertA, 1, MidpointRounding.AwayFromZero) + " cfs", printed);
+            foreach (string period in new[] { "    2", "    5", "*  10", "   25", "   50", "  100", "  500" })
+            {
+                Assert.Contains("\n  " + period, printed);
+            }
+        }
+    }
+}
