@@ -12,7 +12,6 @@ namespace RMA.Tests
         static frmMain ProjectWithCulvert()
         {
             frmMain main = TestApp.NewMain();
-            frmCulvertSelector.DefInstance.Close();
             TestApp.AddCulvert(main, "C1");
             main.mnuRun_Click(main.mnuRun, EventArgs.Empty);
             return main;
@@ -81,7 +80,6 @@ namespace RMA.Tests
         public void SelectorLoadCountsCulverts()
         {
             frmMain main = TestApp.NewMain();
-            frmCulvertSelector.DefInstance.Close();
             main.SSTab1.SelectedIndex = 1;
             foreach (string id in new[] { "C1", "C2" })
             {

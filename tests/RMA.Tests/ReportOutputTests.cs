@@ -36,7 +36,6 @@ namespace RMA.Tests
             TestApp.AddCulvert(main, "C1");
             TestApp.AddCulvert(main, "C2");
             main.mnuRun_Click(main.mnuRun, EventArgs.Empty);
-            frmCulvertSelector.DefInstance.Close();
             Assert.True(Module1.PjtCulvert.Length > 2);
             string[] lines = SendToFile(false);
             Assert.Equal(new[] { "Culvert ID=C1", "Culvert ID=C2" }, lines.Where(l => l.StartsWith("Culvert ID=")));

@@ -15,6 +15,7 @@ namespace RMA.Tests
             Module1.PjtCulvert = new[] { Module1.CulvertInfo.CreateInstance() };
             Module1.MyProject = Module1.ProjectInfo.CreateInstance();
             Module1.CulvertCount = 0;
+            frmCulvertSelector.DefInstance.Close();
             frmMain main = frmMain.DefInstance;
             main.Show();
             Application.DoEvents();
