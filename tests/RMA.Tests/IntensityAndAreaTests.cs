@@ -84,6 +84,7 @@ namespace RMA.Tests
             Assert.Equal(32.808, Module3.ConvertLength(10, "m"), 6);
             // 12 * 2.47104
             Assert.Equal(29.65, Module2.AreaInSF("12.0 h"), 2);
+            Assert.Equal(1.0, Module2.AreaInSF("43560 f"), 4);
         }
 
         [Theory]
@@ -105,16 +106,36 @@ namespace RMA.Tests
         [Fact]
         public void UserDefinedSurfaceKeepsItsC()
         {
-            frmMain main = TestApp.NewMain();
-            Module1.CulvertIndex = 0;
-            main.lstAreaInfo.Items.Add("Asphaltic,2.0 a,0.81,");
-            main.lstAreaInfo.Items.Add("Gravel yard,2.0 a,0.65,");
-            Module2.SetAreaData();
-            Module2.UpdateC_SubArea(0, 2, 100);
+            frmMain main = NewCulvert();
+            main.SSTab1.SelectedIndex = 2;
+            main.cboSurface.SelectedIndex = 0;
+            main.txtArea.Text = "2";
+            main.cboAreaUnit.SelectedIndex = 0;
+            main.cmdAdd.PerformClick();
+            main.optUserC.Checked = true;
+            main.txtUserSurface.Text = "Gravel yard";
+            main.txtUserC.Text = "0.65";
+            main.txtArea.Text = "2";
+            main.cmdAdd.PerformClick();
+            main.SSTab1.SelectedIndex = 1;
+            main.cboretPeriod.SelectedIndex = 5;
             // (0.95 * 2 + 0.65 * 2) / 4 = 0.80.
             Assert.Equal(new[] { "0.95", "0.65" }, ListedC(main));
             Assert.Equal(0.65, Module1.PjtCulvert[0].CulvertLot[1].RunoffCoeff);
             Assert.Equal("0.80", main.lblWC.Text);
+        }
+
+        [Fact]
+        public void EachCulvertKeepsItsOwnReturnPeriod()
+        {
+            frmMain main = TestApp.NewMain();
+            TestApp.AddCulvert(main, "C1");
+            // C2 keeps the period already shown, so only Calculate stores it.
+            TestApp.AddCulvert(main, "C2");
+            Assert.Equal(Module1.PjtCulvert[0].CulvertI, Module1.PjtCulvert[1].CulvertI);
+            main.cboretPeriod.SelectedIndex = 3;
+            main.cboSurface.SelectedIndex = 1;
+            Assert.Equal(new[] { "10", "25" }, new[] { Module1.PjtCulvert[0].ReturnPeriod, Module1.PjtCulvert[1].ReturnPeriod });
         }
     }
 }
