@@ -36,7 +36,7 @@ namespace RMA.Tests
             frmCulvertSelector.DefInstance.cmdDisplayBoard.PerformClick();
             Module1.CulvertInfo c = Module1.PjtCulvert[0];
             Assert.Equal(8.0, c.CulvertA);
-            double q = Math.Round(c.CulvertC * c.CulvertI * c.CulvertA, 1, MidpointRounding.AwayFromZero);
+            double q = TestApp.Q(0);
             Assert.True(q > 0);
             frmDisplayBoard board = frmDisplayBoard.DefInstance;
             Assert.StartsWith(q + " cfs", board.lblQ.Text);

@@ -23,12 +23,6 @@ namespace RMA.Tests
             return lines;
         }
 
-        static string QLine(int index)
-        {
-            Module1.CulvertInfo c = Module1.PjtCulvert[index];
-            return "Q=CiA=" + Math.Round(c.CulvertC * c.CulvertI * c.CulvertA, 1, MidpointRounding.AwayFromZero) + " cfs";
-        }
-
         [Fact]
         public void FileForAllCulvertsHoldsEachCulvertWithItsSummary()
         {
@@ -39,7 +33,7 @@ namespace RMA.Tests
             Assert.True(Module1.PjtCulvert.Length > 2);
             string[] lines = SendToFile(false);
             Assert.Equal(new[] { "Culvert ID=C1", "Culvert ID=C2" }, lines.Where(l => l.StartsWith("Culvert ID=")));
-            Assert.Equal(2, lines.Count(l => l.StartsWith(QLine(0))));
+            Assert.Equal(2, lines.Count(l => l.StartsWith("Q=CiA=" + TestApp.Q(0) + " cfs")));
             Assert.Equal(2, lines.Count(l => l == "[SUMMARY]"));
             Assert.Equal(new[] { "----------------------------------------------", "" }, lines.Skip(lines.Length - 2));
         }
@@ -49,7 +43,7 @@ namespace RMA.Tests
         {
             frmMain main = TestApp.NewMain();
             TestApp.AddCulvert(main, "C1");
-            Assert.Contains(SendToFile(true), l => l.StartsWith(QLine(0)));
+            Assert.Contains(SendToFile(true), l => l.StartsWith("Q=CiA=" + TestApp.Q(0) + " cfs"));
         }
 
         [Fact]
@@ -62,8 +56,7 @@ namespace RMA.Tests
             Module6.PrinterSTD(0, 2);
             string printed = File.ReadAllText(Zenletia.VB6.VB.PrinterHelper.OutputPath);
             Assert.Contains("C1", printed);
-            Module1.CulvertInfo c = Module1.PjtCulvert[0];
-            Assert.Contains(Math.Round(c.CulvertC * c.CulvertI * c.CulvertA, 1, MidpointRounding.AwayFromZero) + " cfs", printed);
+            Assert.Contains(TestApp.Q(0) + " cfs", printed);
             foreach (string period in new[] { "    2", "    5", "*  10", "   25", "   50", "  100", "  500" })
             {
                 Assert.Contains("\n  " + period, printed);

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,6 +21,13 @@ namespace RMA.Tests
             main.Show();
             Application.DoEvents();
             return main;
+        }
+
+        /// <summary>The culvert's Q = C·i·A in cfs, to one decimal as the reports print it.</summary>
+        public static double Q(int index)
+        {
+            Module1.CulvertInfo c = Module1.PjtCulvert[index];
+            return Math.Round(c.CulvertC * c.CulvertI * c.CulvertA, 1, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>Adds a culvert as a user does: its ID, intensity inputs, two sub-areas of 5 and 3 acres, Run.</summary>
