@@ -44,7 +44,14 @@ namespace Zenletia.VB6.Gui
         {
             public float X;
             public float Y;
-            public readonly List<KeyValuePair<PointF, KeyValuePair<string, Font>>> Lines = new List<KeyValuePair<PointF, KeyValuePair<string, Font>>>();
+            public readonly List<Line> Lines = new List<Line>();
+        }
+
+        class Line
+        {
+            public PointF At;
+            public string Text;
+            public Font Font;
         }
 
         static readonly ConditionalWeakTable<Control, Canvas> canvases = new ConditionalWeakTable<Control, Canvas>();
@@ -60,7 +67,7 @@ namespace Zenletia.VB6.Gui
                 {
                     foreach (var line in canvas.Lines)
                     {
-                        e.Graphics.DrawString(line.Value.Key, line.Value.Value, Brushes.Black, line.Key);
+                        e.Graphics.DrawString(line.Text, line.Font, Brushes.Black, line.At);
                     }
                 };
             }
@@ -85,8 +92,7 @@ namespace Zenletia.VB6.Gui
         public static void Print(Control control, object[] items)
         {
             Canvas canvas = Of(control);
-            string text = string.Concat(items);
-            canvas.Lines.Add(new KeyValuePair<PointF, KeyValuePair<string, Font>>(new PointF(canvas.X, canvas.Y), new KeyValuePair<string, Font>(text, control.Font)));
+            canvas.Lines.Add(new Line { At = new PointF(canvas.X, canvas.Y), Text = string.Concat(items), Font = control.Font });
             canvas.X = 0;
             canvas.Y += control.Font.GetHeight();
             control.Invalidate();
