@@ -2,6 +2,7 @@
 // calls, written from its callers.
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -37,7 +38,8 @@ namespace Zenletia.VB6.Gui
         }
     }
 
-    /// <summary>VB6 Form.Print with CurrentX and CurrentY in pixels, kept drawn as AutoRedraw keeps it.</summary>
+    /// <summary>VB6 Form.Print with CurrentX and CurrentY in pixels, kept drawn as AutoRedraw keeps it.
+    /// VB6's menu bar lay outside the client area, so lines are drawn below a menu strip docked at the top.</summary>
     public static class ControlHelper
     {
         class Canvas
@@ -65,9 +67,10 @@ namespace Zenletia.VB6.Gui
                 canvases.Add(control, canvas);
                 control.Paint += delegate(object sender, PaintEventArgs e)
                 {
+                    float top = control.Controls.OfType<MenuStrip>().Where(m => m.Dock == DockStyle.Top).Sum(m => m.Height);
                     foreach (var line in canvas.Lines)
                     {
-                        e.Graphics.DrawString(line.Text, line.Font, Brushes.Black, line.At);
+                        e.Graphics.DrawString(line.Text, line.Font, Brushes.Black, line.At.X, line.At.Y + top);
                     }
                 };
             }

@@ -30,6 +30,20 @@ namespace RMA.Tests
         }
 
         [Fact]
+        public void ReportOfTwelveLotsLeadsOnToItsTotalsScreen()
+        {
+            ProjectWithCulvert();
+            Module1.PjtCulvert[0].CulvertLot = Enumerable.Repeat(Module1.PjtCulvert[0].CulvertLot[0], 12).ToArray();
+            Module1.PjtCulvert[0].LotCount = "12";
+            frmCulvertSelector.DefInstance.cmdReport.PerformClick();
+            Assert.Equal(1, Module1.ScreenPage);
+            Assert.True(frmReport.DefInstance.cmdNext.Enabled);
+            frmReport.DefInstance.cmdNext.PerformClick();
+            Assert.Equal(0, Module1.ScreenPage);
+            frmReport.DefInstance.Close();
+        }
+
+        [Fact]
         public void DisplayBoardShowsQAndListsLots()
         {
             ProjectWithCulvert();

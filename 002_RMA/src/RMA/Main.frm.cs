@@ -634,11 +634,22 @@ namespace RMA
 			Module1.Initialize();
 			DefInstance.Show();
 			DefInstance.Text = "Untitled";
-			// Clears the culvert entries but keeps the array length.
+			// Empties the culvert entries but keeps the array length. Fresh entries hold empty
+			// strings, so Write2File stops at the first unused one.
 			if (Module1.PjtCulvert != null)
 			{
-				Array.Clear(Module1.PjtCulvert, 0, Module1.PjtCulvert.Length);
+				Module1.PjtCulvert = ArraysHelper.InitializeArray<Module1.CulvertInfo>(Module1.PjtCulvert.Length);
 			}
+			// The window is left as after a start: empty project fields and no culvert listed.
+			DefInstance.txtProjectName.Text = "";
+			DefInstance.txtProjectNo.Text = "";
+			DefInstance.txtControlNo.Text = "";
+			DefInstance.txtProDescrpt.Text = "";
+			DefInstance.txtDesigner.Text = "";
+			DefInstance.cboCulvertNo1.Items.Clear();
+			DefInstance.cboCulvertNo2.Items.Clear();
+			Module1.CulvertIndex = -111;
+			Module4.CleanupAfterLastDelete();
 		}
 		
 		public void mnuOpen_Click(Object eventSender, EventArgs eventArgs)
