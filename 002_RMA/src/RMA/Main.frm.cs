@@ -44,7 +44,7 @@ namespace RMA
 					{
 						if (Module1.PjtCulvert != null)
 						{
-							Array.Clear(Module1.PjtCulvert, 0, Module1.PjtCulvert.Length);
+							Module1.PjtCulvert = ArraysHelper.InitializeArray<Module1.CulvertInfo>(Module1.PjtCulvert.Length);
 						}
 						// -111 is the "no culvert selected" value. Every guard in this form only
 						// tests CulvertIndex < 0.
