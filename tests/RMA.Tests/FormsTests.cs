@@ -32,15 +32,38 @@ namespace RMA.Tests
         [Fact]
         public void ReportOfTwelveLotsLeadsOnToItsTotalsScreen()
         {
-            ProjectWithCulvert();
-            Module1.PjtCulvert[0].CulvertLot = Enumerable.Repeat(Module1.PjtCulvert[0].CulvertLot[0], 12).ToArray();
-            Module1.PjtCulvert[0].LotCount = "12";
+            ProjectWithLots(12);
             frmCulvertSelector.DefInstance.cmdReport.PerformClick();
-            Assert.Equal(1, Module1.ScreenPage);
+            // 2 is set only where the first screen has listed the twelfth lot.
+            Assert.Equal(2, Module1.ScreenPage);
             Assert.True(frmReport.DefInstance.cmdNext.Enabled);
             frmReport.DefInstance.cmdNext.PerformClick();
             Assert.Equal(0, Module1.ScreenPage);
+            Assert.False(frmReport.DefInstance.Line1.Visible);
             frmReport.DefInstance.Close();
+        }
+
+        [Fact]
+        public void ReportStaysOnItsFirstAndLastScreensAtTheEndsOfTheCulvertList()
+        {
+            ProjectWithLots(13);
+            frmCulvertSelector.DefInstance.cmdReport.PerformClick();
+            frmReport.DefInstance.cmdPrevious.PerformClick();
+            Assert.Equal(0, Module1.CurrentCulvertIndex);
+            Assert.Equal(1, Module1.ScreenPage);
+            frmReport.DefInstance.cmdNext.PerformClick();
+            Assert.Equal(0, Module1.ScreenPage);
+            frmReport.DefInstance.cmdNext.PerformClick();
+            Assert.Equal(0, Module1.CurrentCulvertIndex);
+            Assert.True(frmReport.DefInstance.Visible);
+            frmReport.DefInstance.Close();
+        }
+
+        static void ProjectWithLots(int count)
+        {
+            ProjectWithCulvert();
+            Module1.PjtCulvert[0].CulvertLot = Enumerable.Repeat(Module1.PjtCulvert[0].CulvertLot[0], count).ToArray();
+            Module1.PjtCulvert[0].LotCount = count.ToString();
         }
 
         [Fact]

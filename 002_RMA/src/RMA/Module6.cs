@@ -18,8 +18,9 @@ namespace RMA
     {
         /// <summary>
         /// Draws the first report screen for culvert index: project block, intensity inputs, up to
-        /// 11 lots and, when every lot fits, the totals and Q. CountIndex is the number of lots to
-        /// list. CulvertLot must hold at least the lots that are read, which is no more than 11.
+        /// 12 lots and, when no more than 11 lots are listed, the totals and Q. CountIndex is the
+        /// number of lots to list. CulvertLot must hold at least the lots that are read, which is no
+        /// more than 12.
         /// </summary>
         internal static void Print2Screen(int index, int CountIndex)
         {
@@ -149,14 +150,14 @@ namespace RMA
             string strA;
             for (int intX = 0; intX <= CountIndex - 1; intX++)
             {
-                // ScreenPage is reset on every pass, so it ends at 0 after a full loop and at 1
-                // only when the early exit below is taken. With CountIndex 0 the loop does not run
-                // and ScreenPage keeps its previous value.
+                // ScreenPage is reset on every pass, so it ends at 0 after a full loop, at 1 after
+                // the early exit below and at 2 after the 12-lot exit. With CountIndex 0 the loop
+                // does not run and ScreenPage keeps its previous value.
                 Module1.ScreenPage = 0;
-                // The first screen lists at most 11 lots (indices 0–10). On reaching index 11 the
+                // The first screen lists at most 12 lots (indices 0–11). On reaching index 12 the
                 // screen is shown as it stands, the continuation pages are planned and ScreenPage
                 // is set to 1. Total Area, Weighted C and Q are then not drawn on this screen.
-                if (intX >= 11)
+                if (intX >= 12)
                 {
                     frmReport.DefInstance.Show();
                     // Conversion.Str puts a leading space before non-negative numbers, so the
@@ -183,6 +184,7 @@ namespace RMA
                 {
                     Module1.LotEQ12 = 0;
                     frmReport.DefInstance.Show();
+                    DetDisplayInfo(Conversion.Str(index), CountIndex);
                     Module1.ScreenPage = 2;
                     return;
                 }
@@ -350,7 +352,7 @@ namespace RMA
         /// <summary>
         /// Builds Module1.ToDisplay with one entry per screen after the first. Each entry holds the
         /// culvert ID, its page number and the name of the routine that draws that page.
-        /// Print2Screen calls this only after reaching lot index 11, so LotCount is at least 12
+        /// Print2Screen calls this only after listing lot index 11, so LotCount is at least 12
         /// there.
         /// </summary>
         internal static void DetDisplayInfo(string ID, int LotCount)

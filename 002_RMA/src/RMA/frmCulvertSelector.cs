@@ -199,7 +199,7 @@ namespace RMA
 			int LotCount = Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[index].LotCount)));
 			Module1.CurrentCulvertIndex = index;
 			Module1.ScreenPage = 0;
-			// Print2Screen lists at most 11 lots; from 12 lots on further screens follow, and
+			// Print2Screen lists at most 12 lots; from 12 lots on further screens follow, and
 			// PageSwitch then keeps both buttons enabled.
 			Module1.LotMT12 = (LotCount >= 12) ? Module1.Yes : Module1.No;
 			// As frmReport does between pages, the old report is closed so the first page is drawn

@@ -147,7 +147,7 @@ namespace RMA
 			this.Frame1.Enabled = true;
 			this.Frame1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Frame1.ForeColor = System.Drawing.SystemColors.WindowText;
-			this.Frame1.Location = new System.Drawing.Point(184, 440);
+			this.Frame1.Location = new System.Drawing.Point(184, 480);
 			this.Frame1.Name = "Frame1";
 			this.Frame1.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.Frame1.Size = new System.Drawing.Size(137, 41);
@@ -197,7 +197,8 @@ namespace RMA
 			this.ControlBox = true;
 			this.Controls.Add(this.Frame1);
 			this.Controls.Add(this.Line1);
-			this.ClientSize = new System.Drawing.Size(483, 500);
+			// VB6's menu bar lay outside the client area; the menu strip's 24 pixels lie inside it.
+			this.ClientSize = new System.Drawing.Size(483, 524);
 			this.Controls.Add(this.MainMenu1);
 			this.Cursor = System.Windows.Forms.Cursors.Default;
 			this.Enabled = true;
@@ -233,8 +234,8 @@ namespace RMA
 				{
 					//>>
 					
-					// 100% was selected, go to next culvert
-					
+					// 100% was selected, go to next culvert; the last culvert has none
+					if (Module1.CurrentCulvertIndex >= Module1.CulvertCount - 1) return;
 					Module1.CurrentCulvertIndex++;
 					// The old window is closed before recalculating, and the Show below then
 					// builds a fresh form.
@@ -258,6 +259,7 @@ namespace RMA
 					{
 							
 						// We were showing 12% info, should now show next culvert 100% info
+						if (Module1.CurrentCulvertIndex >= Module1.CulvertCount - 1) return;
 						Module1.CurrentCulvertIndex++;
 						Module2.CalAC( Module1.CurrentCulvertIndex);
 						Module3.Write2Int(Module1.CurrentCulvertIndex);
@@ -312,6 +314,9 @@ namespace RMA
 		{
 			
 				// PREVIOUS
+				// A culvert of fewer than 12 lots has one screen, so << leaves it; the first
+				// culvert has none before it.
+				if (Module1.CurrentCulvertIndex == 0 && Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[0].LotCount) < 12) return;
 				if ((Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount) < 12) && (Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex - 1].LotCount) < 12))
 				{
 						
@@ -343,6 +348,7 @@ namespace RMA
 						{
 							// Current screen is a 12% screen, but not the first, and we should
 							// go to a 100% screen.
+							if (Module1.CurrentCulvertIndex == 0) return;
 							Module1.CurrentCulvertIndex = Module1.CurrentCulvertIndex - 1;
 							if (Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount) == 12)
 							{
@@ -402,6 +408,7 @@ namespace RMA
 						}
 						else
 						{
+							if (Module1.ScreenPage == 1 && Module1.CurrentCulvertIndex == 0) return;
 							Module1.ScreenPage--;
 							// Reaching page 0 also steps back one culvert. Page 1 stays on this
 							// culvert but uses the full-screen layout.
