@@ -28,9 +28,12 @@ namespace Zenletia.VB6.VB
         public int ScaleMode { get; set; }
         public int Orientation { get; set; }
 
+        /// <summary>The printer chosen in the program; its name is shown, and the text still goes to OutputPath.</summary>
+        public System.Drawing.Printing.PrinterSettings PrinterSettings { get; set; }
+
         public string DeviceName
         {
-            get { return OutputPath; }
+            get { return PrinterSettings == null ? OutputPath : PrinterSettings.PrinterName + " (" + OutputPath + ")"; }
         }
 
         void Put(int column, int row, string text)

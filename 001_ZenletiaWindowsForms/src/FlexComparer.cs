@@ -64,8 +64,8 @@ namespace Zenletia.Windows.Forms
                 else
                 {
                     // An empty cell in x makes x sort first when ascending and last when
-                    // descending, even if y is also empty.
-                    return -1 * sortOrder;
+                    // descending; two empty cells are equal.
+                    return dgvRow2.Cells[iCol].Value == null ? 0 : -1 * sortOrder;
                 }
             string strY = string.Empty;
                 if (dgvRow2.Cells[iCol].Value != null)

@@ -57,6 +57,16 @@ namespace RMA.Tests
         {
             Assert.Equal(new[] { null, "3", "5" }, Sorted(SortSettings.SortNumericAscending, 0, "5", null, "3"));
             Assert.Equal(new[] { "5", "3", null }, Sorted(SortSettings.SortNumericDescending, 0, "5", null, "3"));
+            // Two empty cells are equal in both orders, so a sort can rely on the comparer.
+            using (var grid = new DataGridView())
+            {
+                grid.AllowUserToAddRows = false;
+                grid.Columns.Add("value", "Value");
+                grid.Rows.Add(2);
+                var comparer = new FlexComparer(SortSettings.SortNumericAscending);
+                Assert.Equal(0, comparer.Compare(grid.Rows[0], grid.Rows[1]));
+                Assert.Equal(0, comparer.Compare(grid.Rows[1], grid.Rows[0]));
+            }
         }
     }
 }

@@ -59,11 +59,39 @@ namespace RMA.Tests
             frmReport.DefInstance.Close();
         }
 
+        [Fact]
+        public void PreviousStepsBackThroughCulvertsOfEveryLength()
+        {
+            frmMain main = TestApp.NewMain();
+            int[] lots = { 12, 2, 13, 2, 50 };
+            for (int i = 0; i < lots.Length; i++)
+            {
+                TestApp.AddCulvert(main, "C" + (i + 1));
+                Lots(i, lots[i]);
+            }
+            main.mnuRun_Click(main.mnuRun, EventArgs.Empty);
+            frmCulvertSelector.DefInstance.cboCulvertNo3.Text = "C5";
+            frmCulvertSelector.DefInstance.cmdReport.PerformClick();
+            // C4; then C3's last page, which lists lot 13 and ends its screens; C3's first page; C2; C1.
+            int[][] steps = { new[] { 3, 0 }, new[] { 2, 0 }, new[] { 2, 1 }, new[] { 1, 0 }, new[] { 0, 2 } };
+            foreach (int[] step in steps)
+            {
+                frmReport.DefInstance.cmdPrevious.PerformClick();
+                Assert.Equal(step, new[] { Module1.CurrentCulvertIndex, Module1.ScreenPage });
+            }
+            frmReport.DefInstance.Close();
+        }
+
         static void ProjectWithLots(int count)
         {
             ProjectWithCulvert();
-            Module1.PjtCulvert[0].CulvertLot = Enumerable.Repeat(Module1.PjtCulvert[0].CulvertLot[0], count).ToArray();
-            Module1.PjtCulvert[0].LotCount = count.ToString();
+            Lots(0, count);
+        }
+
+        static void Lots(int culvert, int count)
+        {
+            Module1.PjtCulvert[culvert].CulvertLot = Enumerable.Repeat(Module1.PjtCulvert[culvert].CulvertLot[0], count).ToArray();
+            Module1.PjtCulvert[culvert].LotCount = count.ToString();
         }
 
         [Fact]

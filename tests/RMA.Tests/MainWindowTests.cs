@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace RMA.Tests
@@ -63,14 +64,7 @@ namespace RMA.Tests
             string file = Path.GetTempFileName();
             Module5.Write2File(ref file);
 
-            frmMain main = TestApp.NewMain();
-            Assert.Equal(11, Module5.FileFormatCheck(file));
-            Module5.FindSecTitle(file);
-            Module5.StoreInfo(file);
-            Module5.retrieveProject();
-            Module5.retrieveCulvertList();
-            File.Delete(file);
-
+            frmMain main = Reopen(file);
             Assert.Equal("Bridge St", main.txtProjectName.Text);
             Assert.Equal("Lee", Module1.MyProject.Designer);
             Assert.Equal(new object[] { "C1", "C2" }, new[] { main.cboCulvertNo2.Items[0], main.cboCulvertNo2.Items[1] });
@@ -85,6 +79,74 @@ namespace RMA.Tests
             Assert.Equal("Design Manual", back.CulvertIntInfo.Factor4TCSource);
             main.cboCulvertNo2.SelectedIndex = 1;
             Assert.Equal("C2", main.lblCulvertID.Text);
+        }
+
+        [Fact]
+        public void DeletingACulvertMovesTheLaterOnesUp()
+        {
+            frmMain main = TestApp.NewMain();
+            TestApp.AddCulvert(main, "C1");
+            // C2 has an ID only, so its lot count is still empty.
+            main.SSTab1.SelectedIndex = 1;
+            main.cboCulvertNo2.Text = "C2";
+            main.cmdAddCulvertNo2.PerformClick();
+            TestApp.AddCulvert(main, "C3");
+            main.SSTab1.SelectedIndex = 1;
+            main.cboCulvertNo2.SelectedIndex = 0;
+            Assert.Equal(1, TestApp.Answering("Yes", () => main.cmdDelCulvertNo2.PerformClick()));
+            Assert.Equal(new object[] { "C2", "C3" }, main.cboCulvertNo2.Items.Cast<object>());
+            Assert.Equal(new[] { "C2", "C3" }, Module1.PjtCulvert.Take(2).Select(c => c.CulvertNo));
+            Assert.Equal(new[] { "", "2" }, Module1.PjtCulvert.Take(2).Select(c => c.LotCount));
+            Assert.Equal(2, Module1.PjtCulvert.Length);
+        }
+
+        [Fact]
+        public void FailedSaveIsReportedAndLaterSavesStillWrite()
+        {
+            TestApp.NewMain();
+            Module1.PjtCulvert[0].CulvertNo = "C1";
+            // Two lots counted but one held: the write fails part way.
+            Module1.PjtCulvert[0].LotCount = "2";
+            Module1.PjtCulvert[0].CulvertLot = new[] { Module1.LotInfo.CreateInstance() };
+            string file = Path.GetTempFileName();
+            string name = file;
+            Assert.Equal(1, TestApp.Answering("OK", () => Module5.Write2File(ref name)));
+            Assert.Equal("Untitled", name);
+            Assert.False(File.Exists(file));
+            Module1.PjtCulvert[0].LotCount = "1";
+            Assert.Equal(0, TestApp.Answering("OK", () => Module5.Write2File(ref file)));
+            Assert.Contains("Culvert No=C1", File.ReadAllLines(file));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ProjectSavedBeforeAnyIntensityReopens()
+        {
+            TestApp.NewMain();
+            Module1.MyProject.Name = "Bridge St";
+            Module1.PjtCulvert[0].CulvertNo = "C1";
+            string file = Path.GetTempFileName();
+            Module5.Write2File(ref file);
+
+            frmMain main = Reopen(file);
+            Assert.Equal("Bridge St", main.txtProjectName.Text);
+            Assert.Equal(new object[] { "C1" }, main.cboCulvertNo2.Items.Cast<object>());
+        }
+
+        /// <summary>Opens a saved project in a fresh main window as File > Open does, with no message shown, and deletes the file.</summary>
+        static frmMain Reopen(string file)
+        {
+            frmMain main = TestApp.NewMain();
+            Assert.Equal(11, Module5.FileFormatCheck(file));
+            Assert.Equal(0, TestApp.Answering("OK", () =>
+            {
+                Module5.FindSecTitle(file);
+                Module5.StoreInfo(file);
+                Module5.retrieveProject();
+                Module5.retrieveCulvertList();
+            }));
+            File.Delete(file);
+            return main;
         }
 
         [Fact]

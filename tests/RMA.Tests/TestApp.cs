@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,6 +23,27 @@ namespace RMA.Tests
             main.Show();
             Application.DoEvents();
             return main;
+        }
+
+        /// <summary>Runs act, answering each message box it shows with the named button as a user would; returns how many it showed.</summary>
+        public static int Answering(string button, Action act)
+        {
+            var answered = new List<Form>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !answered.Contains(f));
+                    if (box != null)
+                    {
+                        answered.Add(box);
+                        box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return answered.Count;
         }
 
         /// <summary>The culvert's Q = C·i·A in cfs, to one decimal as the reports print it.</summary>

@@ -59,7 +59,6 @@ namespace RMA
                         // 2 take the data of 2 and 3.
                         double i = 0;
                         int k = 0;
-                        bool lotCountMissing = false;
                         // Compacts PjtCulvert in place: every culvert at or after the deleted
                         // index is overwritten field by field with the one after it. The loop
                         // counter is a double, so each index goes through Convert.ToInt32.
@@ -83,15 +82,8 @@ namespace RMA
                                 Module1.PjtCulvert[Convert.ToInt32(i)].CulvertIntInfo.LenTravel = Module1.PjtCulvert[Convert.ToInt32(i + 1)].CulvertIntInfo.LenTravel;
                                 Module1.PjtCulvert[Convert.ToInt32(i)].CulvertIntInfo.Factor4TC = Module1.PjtCulvert[Convert.ToInt32(i + 1)].CulvertIntInfo.Factor4TC;
                                 Module1.PjtCulvert[Convert.ToInt32(i)].CulvertIntInfo.Factor4TCSource = Module1.PjtCulvert[Convert.ToInt32(i + 1)].CulvertIntInfo.Factor4TCSource;
-                                // A following culvert whose LotCount string is empty ends the
-                                // shift early. The array is then not shortened, so its length
-                                // stays one more than the combo count.
-                                if (Module1.PjtCulvert[Convert.ToInt32(i + 1)].LotCount.Length == 0)
-                                {
-                                    lotCountMissing = true;
-                                    break;
-                                }
-
+                                // A following culvert with no lots yet passes on its empty
+                                // LotCount, and none of its lots are copied below.
                                 Module1.PjtCulvert[Convert.ToInt32(i)].LotCount = Module1.PjtCulvert[Convert.ToInt32(i + 1)].LotCount;
                               
                                 if (StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Convert.ToInt32(i)].LotCount) > 0)
@@ -116,12 +108,9 @@ namespace RMA
                                 }
                             }
                         }
-                        if (!lotCountMissing)
-                        {
-                            // Drops the now duplicated last slot so the array length equals the
-                            // number of culverts left.
-                            Module1.PjtCulvert = ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[] { cboCulvertNo2.Items.Count });
-                        }
+                        // Drops the now duplicated last slot so the array length equals the
+                        // number of culverts left.
+                        Module1.PjtCulvert = ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[] { cboCulvertNo2.Items.Count });
 						
 					}
 				
@@ -391,9 +380,9 @@ namespace RMA
 		{
 			int Cancel = eventArgs.Cancel ? 1 : 0;
 			int UnloadMode = (int) eventArgs.CloseReason;
-			// 0 is CloseReason.None. Only then does closing go through the save prompt in
-			// mnuExit_Click. Cancel is passed back unchanged.
-			if (UnloadMode == 0)
+			// The close box gives UserClosing, VB6's UnloadMode 0. Only then does closing go
+			// through the save prompt in mnuExit_Click. Cancel is passed back unchanged.
+			if (UnloadMode == (int) CloseReason.UserClosing)
 			{
 				mnuExit_Click(mnuExit, new EventArgs());
 			}

@@ -13,8 +13,8 @@ namespace RMA
 		/// <summary>
 		/// Filename is passed by ref because a failed save resets it to "Untitled" for the caller.
 		/// Readers take the project lines by position, so the order of lines here is the file
-		/// format. Only the "Source of correction factor" key is matched by text, in
-		/// FileFormatCheck.
+		/// format. Only the "Source of correction factor" key and the "[PROJECT INFO]" title are
+		/// matched by text in FileFormatCheck.
 		/// </summary>
 		internal static void Write2File(ref string Filename)
 		{
@@ -92,8 +92,9 @@ namespace RMA
 				Microsoft.VisualBasic.FileSystem.FileClose(1);
 
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
@@ -122,6 +123,7 @@ namespace RMA
 					}
 					Microsoft.VisualBasic.FileSystem.FileClose(1);
 				}
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 		}
 
@@ -163,12 +165,14 @@ namespace RMA
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
 
 			}
-			catch
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
 			{
 				MessageBox.Show("Program Error : " + Microsoft.VisualBasic.Information.Err().Description + " occured in FindSecTitle", Application.ProductName);
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 
 		}
@@ -186,12 +190,14 @@ namespace RMA
 				frmMain.DefInstance.lblTime.Text = Module1.MyProject.Time;
 				frmMain.DefInstance.txtDesigner.Text = Module1.MyProject.Designer;
 			}
-			catch
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
 			{
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 
 		}
@@ -210,12 +216,14 @@ namespace RMA
 				frmMain.DefInstance.cboCulvertNo1.Text = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(frmMain.DefInstance.cboCulvertNo1, 0);
 				frmMain.DefInstance.cboCulvertNo2.Text = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(frmMain.DefInstance.cboCulvertNo2, 0);
 			}
-			catch
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
 			{
 				MessageBox.Show("Program Error : " + Microsoft.VisualBasic.Information.Err().Description + " occured in retrieveCulvertList", Application.ProductName);
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 
 		}
@@ -238,6 +246,7 @@ namespace RMA
 
 				if (Microsoft.VisualBasic.FileSystem.EOF(2))
 				{
+					Microsoft.VisualBasic.FileSystem.FileClose(2);
 					return FindCulvertNoSecRet;
 				}
 
@@ -258,21 +267,23 @@ namespace RMA
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
 
 			}
-			catch
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
 			{
 				MessageBox.Show("Program Error : " + Microsoft.VisualBasic.Information.Err().Description + " occured in FindCvlvertNoSec", Application.ProductName);
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 			return FindCulvertNoSecRet;
 
 		}
 
 		/// <summary>
-		/// CulvertNoSec must be a position from FindCulvertNoSec. The two lines after it are read
-		/// as description and return period, in that order.
+		/// CulvertNoSec must be a position from FindCulvertNoSec. The "[RUNOFF AREA INFO]" line after
+		/// it is passed over, and the next two are read as description and return period.
 		/// </summary>
 		internal static void retrieveCulvertNo(string CulvertNo, int CulvertNoSec, string Filename)
 		{
@@ -292,17 +303,19 @@ namespace RMA
 
 				frmMain.DefInstance.cboCulvertNo1.Text = CulvertNo;
 
+				Microsoft.VisualBasic.FileSystem.LineInput(2);
 				TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
 				frmMain.DefInstance.txtCulvertDescrpt.Text = Module4.DeEqualSign(TextLine);
 				TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
 				frmMain.DefInstance.cboretPeriod.Text = Module4.DeEqualSign(TextLine);
 
 				frmMain.DefInstance.lstAreaInfo.Items.Clear();
-				while (true)
+				while (!Microsoft.VisualBasic.FileSystem.EOF(2))
 				{
 					TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
-					// Area lines run until the next culvert or a blank line.
-					if (TextLine.IndexOf("Culvert No=") >= 0 | TextLine.Length == 0)
+					// Area lines run until the intensity block, the next culvert, a blank line or
+					// the end of the file.
+					if (TextLine.IndexOf("Culvert No=") >= 0 | TextLine.Length == 0 | TextLine == "[INTENSITY INFO]" | TextLine == "0********1*********2*********3*********4*********5*********6")
 					{
 						break;
 					}
@@ -312,13 +325,15 @@ namespace RMA
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
 
 			}
-			catch
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
 			{
 				MessageBox.Show("Program Error : " + Microsoft.VisualBasic.Information.Err().Description + " occured in retrieveCvlvertNo", Application.ProductName);
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 
 		}
@@ -373,13 +388,15 @@ namespace RMA
 
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
 			}
-			catch
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
 			{
 				MessageBox.Show("Program Error : " + Microsoft.VisualBasic.Information.Err().Description + " occured in retrieveCvlvertNo4Int", Application.ProductName);
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 		}
 
@@ -460,7 +477,9 @@ namespace RMA
 				// the first marker has no culvert to belong to.
 				TotalCuvertNo = -1;
 
-				while (true)
+				// A file whose culvert list is empty, or whose last culvert has no lots and no
+				// intensity block, ends here.
+				while (!Microsoft.VisualBasic.FileSystem.EOF(2))
 				{
 					TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
 					//For the first culvert retrieve culvert No
@@ -525,8 +544,8 @@ namespace RMA
 
 								}
 							}
-							// Each branch checks for end of file after its reads, because the loop
-							// has no other exit.
+							// Each branch checks for end of file after its reads, as the loop does
+							// before each line.
 							if (Microsoft.VisualBasic.FileSystem.EOF(2))
 							{
 								return;
@@ -563,11 +582,14 @@ namespace RMA
 
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
 			{
+				MessageBox.Show("Program Error : " + Microsoft.VisualBasic.Information.Err().Description + " occured in StoreInfo_Culvert", Application.ProductName);
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 		}
 
@@ -631,7 +653,9 @@ namespace RMA
 				{
 					FileFormatCheckRet = 0;
 					TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
-					if (Module4.Get1stChuck(TextLine).ToUpper() == "Source of correction factor".ToUpper())
+					// Every saved project has its project title line; the key is written only
+					// for a culvert with intensity inputs.
+					if (Module4.Get1stChuck(TextLine).ToUpper() == "Source of correction factor".ToUpper() || TextLine == "[PROJECT INFO]")
 					{
 						FileFormatCheckRet = 11;
 						Microsoft.VisualBasic.FileSystem.FileClose(2);
@@ -641,12 +665,14 @@ namespace RMA
 				}
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
 			}
-			catch
+			catch (Exception ex)
 			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 			}
 			if (Microsoft.VisualBasic.Information.Err().Number != 0)
 			{
 				Microsoft.VisualBasic.FileSystem.FileClose(2);
+				Microsoft.VisualBasic.Information.Err().Clear();
 			}
 			return FileFormatCheckRet;
 		}

@@ -517,10 +517,12 @@ namespace RMA
 				default: 
 					foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
 					{
-						if (printer.ToUpper() == DefInstance.cboPrinterList.Text)
+						// The list holds the installed spelling, so both sides are upper-cased.
+						if (printer.ToUpper() == DefInstance.cboPrinterList.Text.ToUpper())
 						{
 							System.Drawing.Printing.PrinterSettings MV6271002PrinterSettings = new System.Drawing.Printing.PrinterSettings();
-							MV6271002PrinterSettings.PrinterName = printer.ToUpper();
+							MV6271002PrinterSettings.PrinterName = printer;
+							Zenletia.VB6.VB.PrinterHelper.Printer.PrinterSettings = MV6271002PrinterSettings;
 							break;
 						}
 					}

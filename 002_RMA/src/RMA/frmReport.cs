@@ -261,6 +261,7 @@ namespace RMA
 						// We were showing 12% info, should now show next culvert 100% info
 						if (Module1.CurrentCulvertIndex >= Module1.CulvertCount - 1) return;
 						Module1.CurrentCulvertIndex++;
+						DefInstance.Close();
 						Module2.CalAC( Module1.CurrentCulvertIndex);
 						Module3.Write2Int(Module1.CurrentCulvertIndex);
 						Module3.AssignIntensity(Module1.CurrentCulvertIndex);
@@ -317,11 +318,11 @@ namespace RMA
 				// A culvert of fewer than 12 lots has one screen, so << leaves it; the first
 				// culvert has none before it.
 				if (Module1.CurrentCulvertIndex == 0 && Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[0].LotCount) < 12) return;
-				if ((Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount) < 12) && (Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex - 1].LotCount) < 12))
+				if ((Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount) < 12) && (Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex - 1].LotCount) <= 12))
 				{
 						
 					// Previous screen was also a 100% display,
-					// i.e. show ANNUAL screen
+					// i.e. show ANNUAL screen; a 12-lot culvert opens on its first screen
 					Module1.CurrentCulvertIndex = Module1.CurrentCulvertIndex - 1;
 					DefInstance.Close();
 					
@@ -359,7 +360,9 @@ namespace RMA
 							else if (Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount) > 12)
 							{
 								// The page is taken from PageCounter for the earlier culvert's lot
-								// count, not from ToDisplay.
+								// count, and ToDisplay is planned for that culvert, as Next and
+								// Previous read it there.
+								Module6.DetDisplayInfo(Conversion.Str(Module1.CurrentCulvertIndex), Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));
 								Module1.ScreenPage = Module4.PageCounter(Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));
 								DefInstance.Close();
 								Module6.Print2ScreenMT12(Module1.ScreenPage, Module1.CurrentCulvertIndex,Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));
@@ -380,7 +383,8 @@ namespace RMA
 						// and are going back to a sequence of 12 lot counts
 						Module1.CurrentCulvertIndex--;
 						// Land on the last page of the earlier culvert, as given by the upper
-						// bound of ToDisplay.
+						// bound of ToDisplay once it is planned for that culvert.
+						Module6.DetDisplayInfo(Conversion.Str(Module1.CurrentCulvertIndex), Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));
 						Module1.ScreenPage = Module1.ToDisplay.GetUpperBound(0);
 						DefInstance.Close();
 						Module6.Print2ScreenMT12(Module1.ScreenPage, Module1.CurrentCulvertIndex,Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));

@@ -218,9 +218,15 @@ namespace RMA
 			// Reads the whole file written by WriteSummary2File, so file number 1 must be free.
 			// The Courier New box keeps the fixed-width columns aligned.
 			FileSystem.FileOpen(1, Module1.summarypath, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
-			txtSummary.Text = FileSystem.InputString(1, (int) FileSystem.LOF(1));
-			txtSummary.SelectionStart = 0;
-			FileSystem.FileClose(1);
+			try
+			{
+				txtSummary.Text = FileSystem.InputString(1, (int) FileSystem.LOF(1));
+				txtSummary.SelectionStart = 0;
+			}
+			finally
+			{
+				FileSystem.FileClose(1);
+			}
 		}
 	}
 }
