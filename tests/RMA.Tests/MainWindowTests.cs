@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -98,6 +99,17 @@ namespace RMA.Tests
             Assert.Equal(new[] { "C2", "C3" }, Module1.PjtCulvert.Take(2).Select(c => c.CulvertNo));
             Assert.Equal(new[] { "", "2" }, Module1.PjtCulvert.Take(2).Select(c => c.LotCount));
             Assert.Equal(2, Module1.PjtCulvert.Length);
+        }
+
+        [Fact]
+        public void NewAsksWhereToSaveAProjectNeverSaved()
+        {
+            frmMain main = TestApp.NewMain();
+            main.txtProjectName.Text = "Bridge St";
+            // Yes to saving, then the file dialog is cancelled: nothing is written and the project stays.
+            Assert.Equal(2, TestApp.Answering("Yes", () => main.mnuNew_Click(main.mnuNew, EventArgs.Empty)));
+            Assert.False(File.Exists(main.Text));
+            Assert.Equal("Bridge St", main.txtProjectName.Text);
         }
 
         [Fact]

@@ -25,7 +25,8 @@ namespace RMA.Tests
             return main;
         }
 
-        /// <summary>Runs act, answering each message box it shows with the named button as a user would; returns how many it showed.</summary>
+        /// <summary>Runs act as a user would, answering each message box it shows with the named button and
+        /// cancelling each file dialog; returns how many of them it showed.</summary>
         public static int Answering(string button, Action act)
         {
             var answered = new List<Form>();
@@ -33,11 +34,18 @@ namespace RMA.Tests
             {
                 timer.Tick += delegate
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !answered.Contains(f));
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
                     if (box != null)
                     {
                         answered.Add(box);
-                        box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                        if (box.GetType().Name == "MessageBoxForm")
+                        {
+                            box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                        }
+                        else
+                        {
+                            box.Close();
+                        }
                     }
                 };
                 timer.Start();

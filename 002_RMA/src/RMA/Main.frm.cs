@@ -539,9 +539,10 @@ namespace RMA
 				Response = MessageBox.Show("Save current file ?", Application.ProductName, MessageBoxButtons.YesNo);
 				if (Response == System.Windows.Forms.DialogResult.Yes)
 				{
-					// "Untitled" means no file has been chosen yet, so a file name is asked for.
-					// This comparison is case sensitive, unlike the one in mnuNew_Click.
-					if (DefInstance.Text != "Untitled")
+					// "Untitled", like the caption at start, means no file has been chosen yet,
+					// so a file name is asked for. This comparison is case sensitive, unlike the
+					// one in mnuNew_Click.
+					if (DefInstance.Text != "Untitled" && DefInstance.Text != "Rational Method Application")
 					{
 						string CurrentFile = DefInstance.Text;
 						Module5.Write2File(ref CurrentFile);
@@ -588,7 +589,7 @@ namespace RMA
 			DialogResult Response = MessageBox.Show("Save current file ?", Application.ProductName, MessageBoxButtons.YesNo);
 			if (Response == System.Windows.Forms.DialogResult.Yes)
 			{
-				if (DefInstance.Text.ToUpper() != "Untitled".ToUpper())
+				if (DefInstance.Text.ToUpper() != "Untitled".ToUpper() && DefInstance.Text.ToUpper() != "RATIONAL METHOD APPLICATION")
 				{
 					string CurrentFile = DefInstance.Text;
 					Module5.Write2File(ref CurrentFile);
