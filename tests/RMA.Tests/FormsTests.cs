@@ -78,6 +78,8 @@ namespace RMA.Tests
             {
                 frmReport.DefInstance.cmdPrevious.PerformClick();
                 Assert.Equal(step, new[] { Module1.CurrentCulvertIndex, Module1.ScreenPage });
+                // Each lot holds the 5 acres of the culvert's first sub-area.
+                Assert.Equal(lots[step[0]] * 5.0, Module1.PjtCulvert[step[0]].CulvertA, 6);
             }
             frmReport.DefInstance.Close();
         }

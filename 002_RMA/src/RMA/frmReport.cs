@@ -324,6 +324,8 @@ namespace RMA
 					// Previous screen was also a 100% display,
 					// i.e. show ANNUAL screen; a 12-lot culvert opens on its first screen
 					Module1.CurrentCulvertIndex = Module1.CurrentCulvertIndex - 1;
+					// The culvert stepped back to is calculated afresh, as Next does for the next one.
+					Module4.CheckCulvertB4Run(Module1.CurrentCulvertIndex);
 					DefInstance.Close();
 					
 					Module6.Print2Screen(Module1.CurrentCulvertIndex, Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));
@@ -351,6 +353,7 @@ namespace RMA
 							// go to a 100% screen.
 							if (Module1.CurrentCulvertIndex == 0) return;
 							Module1.CurrentCulvertIndex = Module1.CurrentCulvertIndex - 1;
+							Module4.CheckCulvertB4Run(Module1.CurrentCulvertIndex);
 							if (Zenletia.VB6.Utils.StringsHelper.ToDoubleSafe(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount) == 12)
 							{
 								DefInstance.Close();
@@ -382,6 +385,7 @@ namespace RMA
 						// just displayed 100% lot-count info screen,
 						// and are going back to a sequence of 12 lot counts
 						Module1.CurrentCulvertIndex--;
+						Module4.CheckCulvertB4Run(Module1.CurrentCulvertIndex);
 						// Land on the last page of the earlier culvert, as given by the upper
 						// bound of ToDisplay once it is planned for that culvert.
 						Module6.DetDisplayInfo(Conversion.Str(Module1.CurrentCulvertIndex), Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));
@@ -421,6 +425,7 @@ namespace RMA
 									
 								// ALOT info should now be displayed, decrement culvert upon pressing prev!
 								Module1.CurrentCulvertIndex--;
+								Module4.CheckCulvertB4Run(Module1.CurrentCulvertIndex);
 								DefInstance.Close();
 								Module6.Print2Screen(Module1.CurrentCulvertIndex, Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));
 								DefInstance.Show();
