@@ -47,6 +47,22 @@ namespace RMA.Tests
         }
 
         [Fact]
+        public void PrinterChosenInTheListReceivesTheReport()
+        {
+            frmMain main = TestApp.NewMain();
+            TestApp.AddCulvert(main, "C1");
+            Module1.path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.txt");
+            File.Delete(Zenletia.VB6.VB.PrinterHelper.OutputPath);
+            frmPrinterSelector selector = frmPrinterSelector.DefInstance;
+            selector.Show();
+            Assert.Equal("RMA-printer", selector.cboPrinterList.Text);
+            // OK, then OK to "Report will be sent to ...".
+            Assert.Equal(1, TestApp.Answering("OK", () => selector.cmdOK.PerformClick()));
+            Assert.Equal("RMA-printer", Zenletia.VB6.VB.PrinterHelper.Printer.PrinterSettings.PrinterName);
+            Assert.Contains(TestApp.Q(0) + " cfs", File.ReadAllText(Zenletia.VB6.VB.PrinterHelper.OutputPath));
+        }
+
+        [Fact]
         public void PrinterGetsCulvertQAndSummary()
         {
             frmMain main = TestApp.NewMain();
