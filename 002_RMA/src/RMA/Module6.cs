@@ -395,18 +395,18 @@ namespace RMA
                 // The length equals LotPage, so the array spans pages 2 to LotPage + 1. For
                 // example, LotPage 2 gives elements 2 and 3. With LotPage 0 the array is empty and
                 // the loop below does nothing.
-                Module1.ToDisplay = Array.CreateInstance(typeof(RMA.Module1.DisplayInfo), new int[] { 2 + LotPage - 2 }, new int[] { 2 });
-                for (int tmpX = 2; tmpX <= Module1.ToDisplay.GetUpperBound(0); tmpX++)
+                Module1.ToDisplay = Array.CreateInstance(typeof(RMA.Module1.DisplayInfo), new int[] { LotPage }, new int[] { 2 });
+                for (int pageNo = 2; pageNo <= Module1.ToDisplay.GetUpperBound(0); pageNo++)
                 {
-                    Module1.DisplayInfo tmpInfo = (Module1.DisplayInfo)Module1.ToDisplay.GetValue(tmpX);
+                    Module1.DisplayInfo tmpInfo = (Module1.DisplayInfo)Module1.ToDisplay.GetValue(pageNo);
                     tmpInfo.CulvertID = ID;
-                    Module1.ToDisplay.SetValue(tmpInfo, tmpX);
-                    tmpInfo = (Module1.DisplayInfo)Module1.ToDisplay.GetValue(tmpX);
-                    tmpInfo.PageNo = tmpX;
-                    Module1.ToDisplay.SetValue(tmpInfo, tmpX);
-                    tmpInfo = (Module1.DisplayInfo)Module1.ToDisplay.GetValue(tmpX);
+                    Module1.ToDisplay.SetValue(tmpInfo, pageNo);
+                    tmpInfo = (Module1.DisplayInfo)Module1.ToDisplay.GetValue(pageNo);
+                    tmpInfo.PageNo = pageNo;
+                    Module1.ToDisplay.SetValue(tmpInfo, pageNo);
+                    tmpInfo = (Module1.DisplayInfo)Module1.ToDisplay.GetValue(pageNo);
                     tmpInfo.Sub2Call = "Print2ScreenMT12";
-                    Module1.ToDisplay.SetValue(tmpInfo, tmpX);
+                    Module1.ToDisplay.SetValue(tmpInfo, pageNo);
                 }
             }
         }
@@ -930,8 +930,8 @@ namespace RMA
             tmpPrinter.Line(new Point(2, 7), new Point(96, 7), false, false, false, false);
             tmpy = tmpy + 3.0;
             string tmpLotDetail = string.Empty;
-            double d = 0.0;
-            double e = 0.0;
+            double qValueCFS = 0.0;
+            double qValueCMS = 0.0;
             // Rows for page P run from 60·(P−2)+24 to 60·(P−2)+83. For example, page 2 covers
             // indices 24–83 and page 3 covers 84–143. The loop stops early after the last lot.
             for (int intX = (60 * ((PageNo) - 2)) + 24; intX <= (60 * ((PageNo) - 2)) + 24 + 59; intX++)
@@ -972,13 +972,11 @@ namespace RMA
             Zenletia.VB6.VB.PrinterHelper.Printer.Print(new object[] {"Q=CiA:" });
             Zenletia.VB6.VB.PrinterHelper.Printer.CurrentX = 50;
             Zenletia.VB6.VB.PrinterHelper.Printer.CurrentY = Convert.ToInt32(tmpy);
-            // d is Q in cfs rounded to one decimal, and e is the metric value taken from that
-            // rounded figure.
-            d = 0.0;
-            e = 0.0;
-            d = double.Parse(StringsHelper.Format(Module1.PjtCulvert[index].CulvertC * Module1.PjtCulvert[index].CulvertI * Module1.PjtCulvert[index].CulvertA, "0.0"));
-            e = double.Parse(StringsHelper.Format(0.0283 * d, "0.0"));
-            Zenletia.VB6.VB.PrinterHelper.Printer.Print(new object[] {StringsHelper.Format(Conversion.Str(d).Trim() + " cfs (" + Conversion.Str(e).Trim() + " cms)", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
+            // Q in cfs is rounded to one decimal, and the metric value is taken from that rounded
+            // figure.
+            qValueCFS = double.Parse(StringsHelper.Format(Module1.PjtCulvert[index].CulvertC * Module1.PjtCulvert[index].CulvertI * Module1.PjtCulvert[index].CulvertA, "0.0"));
+            qValueCMS = double.Parse(StringsHelper.Format(0.0283 * qValueCFS, "0.0"));
+            Zenletia.VB6.VB.PrinterHelper.Printer.Print(new object[] {StringsHelper.Format(Conversion.Str(qValueCFS).Trim() + " cfs (" + Conversion.Str(qValueCMS).Trim() + " cms)", "@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@")});
             Zenletia.VB6.VB.PrinterHelper.Printer.FontBold = false;
             // This is the same page-break rule as the full report: from row 45.87 on, the summary
             // moves to a new page starting at row 6.
@@ -1096,17 +1094,16 @@ namespace RMA
             // 107 mm/hr.
             int intINmmhr = Convert.ToInt32(25.4 * Module1.PjtCulvert[index].CulvertI);
             frmDisplayBoard.DefInstance.lblIntensity.Text = Module1.PjtCulvert[index].CulvertI + " in/hr (" + intINmmhr + " mm/hr)    ";
-            string lngSurface = string.Empty;
-            double lngQcfs;
-            double lngQcms;
+            string lotLine = string.Empty;
+            double qValueCFS;
+            double qValueCMS;
             // Each lot becomes one line: surface, area in its entered unit, C to two decimals and
             // the lot description, separated by a comma and two spaces. Items are inserted at
-            // their own index, so they stay in lot order. The counter is a double and is converted
-            // to int for each array access.
-            for (double lngX = 0.0; lngX <= CountIndex - 1; lngX++)
+            // their own index, so they stay in lot order.
+            for (int lotIdx = 0; lotIdx <= CountIndex - 1; lotIdx++)
             {
-                lngSurface = Module1.PjtCulvert[index].CulvertLot[Convert.ToInt32(lngX)].Surface + ",  " + Module4.DisplayArea(Module1.PjtCulvert[index].CulvertLot[Convert.ToInt32(lngX)].AreaUnitEntered, Module1.PjtCulvert[index].CulvertLot[Convert.ToInt32(lngX)].Area) + ",  " + StringsHelper.Format(Module1.PjtCulvert[index].CulvertLot[Convert.ToInt32(lngX)].RunoffCoeff, "0.00") + ",  " + Module1.PjtCulvert[index].CulvertLot[Convert.ToInt32(lngX)].Descrpt;
-                frmDisplayBoard.DefInstance.lstArea.Items.Insert((int)lngX,lngSurface);
+                lotLine = Module1.PjtCulvert[index].CulvertLot[lotIdx].Surface + ",  " + Module4.DisplayArea(Module1.PjtCulvert[index].CulvertLot[lotIdx].AreaUnitEntered, Module1.PjtCulvert[index].CulvertLot[lotIdx].Area) + ",  " + StringsHelper.Format(Module1.PjtCulvert[index].CulvertLot[lotIdx].RunoffCoeff, "0.00") + ",  " + Module1.PjtCulvert[index].CulvertLot[lotIdx].Descrpt;
+                frmDisplayBoard.DefInstance.lstArea.Items.Insert(lotIdx, lotLine);
             }
             // The lot count label shows LotCount, while the list above follows CountIndex.
             frmDisplayBoard.DefInstance.lblLotNo.Text = Module1.PjtCulvert[index].LotCount + "    ";
@@ -1114,9 +1111,9 @@ namespace RMA
             frmDisplayBoard.DefInstance.lblC.Text = Module1.PjtCulvert[index].CulvertC + "    ";
             // Q is rounded to one decimal before the metric value is derived, as in the printed
             // and screen reports.
-            lngQcfs = double.Parse(StringsHelper.Format(Module1.PjtCulvert[index].CulvertC * Module1.PjtCulvert[index].CulvertI * Module1.PjtCulvert[index].CulvertA, "0.0"));
-            lngQcms = double.Parse(StringsHelper.Format(0.0283 * lngQcfs, "0.0"));
-            frmDisplayBoard.DefInstance.lblQ.Text = Conversion.Str(lngQcfs).Trim() + " cfs (" + Conversion.Str(lngQcms).Trim() + " cms)    ";
+            qValueCFS = double.Parse(StringsHelper.Format(Module1.PjtCulvert[index].CulvertC * Module1.PjtCulvert[index].CulvertI * Module1.PjtCulvert[index].CulvertA, "0.0"));
+            qValueCMS = double.Parse(StringsHelper.Format(0.0283 * qValueCFS, "0.0"));
+            frmDisplayBoard.DefInstance.lblQ.Text = Conversion.Str(qValueCFS).Trim() + " cfs (" + Conversion.Str(qValueCMS).Trim() + " cms)    ";
             frmDisplayBoard.DefInstance.Show();
         }
 
@@ -1161,8 +1158,8 @@ namespace RMA
             Microsoft.VisualBasic.FileSystem.PrintLine(111, new object[] { "Time of Concentration Correction Factor=" + Module1.PjtCulvert[index].CulvertIntInfo.Factor4TC + " (" + Module1.PjtCulvert[index].CulvertIntInfo.Factor4TCSource + ")" });
             Microsoft.VisualBasic.FileSystem.PrintLine(111, new object[] { "Corrected Time of Concentration=" + Module1.PjtCulvert[index].CulvertIntInfo.TC + " min" });
             // This is rounded to whole mm/hr, the same as the printed report.
-            int intDD = Convert.ToInt32(25.4 * Module1.PjtCulvert[index].CulvertI);
-            Microsoft.VisualBasic.FileSystem.PrintLine(111, new object[] { "Rainfall Intensity (i)=" + Module1.PjtCulvert[index].CulvertI + " in/hr (" + intDD + " mm/hr)" });
+            int intINmmhr = Convert.ToInt32(25.4 * Module1.PjtCulvert[index].CulvertI);
+            Microsoft.VisualBasic.FileSystem.PrintLine(111, new object[] { "Rainfall Intensity (i)=" + Module1.PjtCulvert[index].CulvertI + " in/hr (" + intINmmhr + " mm/hr)" });
             Microsoft.VisualBasic.FileSystem.PrintLine(111, new object[] { "" });
             Microsoft.VisualBasic.FileSystem.PrintLine(111, new object[] { "[DRAINAGE AREA INFO]" });
             string lotTmpStr3;
@@ -1245,8 +1242,9 @@ namespace RMA
             Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Designer=" + Module1.MyProject.Designer });
             Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "" });
             string tmpLenIntervalStr = string.Empty;
-            double valC11 = 0.0;
+            double dblImmhr = 0.0;
             double dblQcfs = 0.0;
+            double dblQcms = 0.0;
             // Every culvert from 0 to CulvertCount - 1, the ones the caller checked, is written.
             // PTC, PLEnd, PUEnd, PLC1, PLC2, PUC1, PUC2 and SummaryCValue must therefore have an
             // entry for each of those indices.
@@ -1269,10 +1267,10 @@ namespace RMA
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Time of Concentration=" + StringsHelper.Format(Module1.PjtCulvert[intXj].CulvertIntInfo.TC / Module1.PjtCulvert[intXj].CulvertIntInfo.Factor4TC, "00.00") + " min" });
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Time of Concentration Correction Factor=" + Module1.PjtCulvert[intXj].CulvertIntInfo.Factor4TC + " (" + Module1.PjtCulvert[intXj].CulvertIntInfo.Factor4TCSource + ")" });
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Corrected Time of Concentration=" + Module1.PjtCulvert[intXj].CulvertIntInfo.TC + " min" });
-                // valC11 here is the unrounded mm/hr value, so this file may show 106.68 mm/hr
-                // where the single-culvert outputs show 107.
-                valC11 = 25.4 * Module1.PjtCulvert[intXj].CulvertI;
-                Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Rainfall Intensity (i)=" + Module1.PjtCulvert[intXj].CulvertI + " in/hr (" + valC11 + " mm/hr)" });
+                // The mm/hr value is not rounded here, so this file may show 106.68 mm/hr where
+                // the single-culvert outputs show 107.
+                dblImmhr = 25.4 * Module1.PjtCulvert[intXj].CulvertI;
+                Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Rainfall Intensity (i)=" + Module1.PjtCulvert[intXj].CulvertI + " in/hr (" + dblImmhr + " mm/hr)" });
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "" });
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "[DRAINAGE AREA INFO]" });
                 string lotTmpStr3;
@@ -1285,12 +1283,11 @@ namespace RMA
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Total Area (A)=" + Module1.PjtCulvert[intXj].CulvertA + " acres" });
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Weighted C=" + Module1.PjtCulvert[intXj].CulvertC });
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "" });
-                // From here on, valC11 holds Q in cfs rounded to one decimal, and dblQcfs holds
-                // the cms value derived from it.
-                valC11 = double.Parse(StringsHelper.Format(Module1.PjtCulvert[intXj].CulvertC * Module1.PjtCulvert[intXj].CulvertI * Module1.PjtCulvert[intXj].CulvertA, "0.0"));
-                dblQcfs = double.Parse(StringsHelper.Format(0.0283 * valC11, "0.0"));
+                // Q in cfs is rounded to one decimal, and the cms value is derived from it.
+                dblQcfs = double.Parse(StringsHelper.Format(Module1.PjtCulvert[intXj].CulvertC * Module1.PjtCulvert[intXj].CulvertI * Module1.PjtCulvert[intXj].CulvertA, "0.0"));
+                dblQcms = double.Parse(StringsHelper.Format(0.0283 * dblQcfs, "0.0"));
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "[COMPUTATAION RESULT]" });
-                Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Q=CiA=" + valC11 + " cfs (" + dblQcfs + " cms)" });
+                Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "Q=CiA=" + dblQcfs + " cfs (" + dblQcms + " cms)" });
                 Microsoft.VisualBasic.FileSystem.PrintLine(112, new object[] { "" });
 
                 Module7.FindSummaryGround(intXj);
