@@ -16,16 +16,16 @@ namespace RMA
 				// FilterIndex is one-based, so 2 selects Text Files.
 				frmMain.DefInstance.CmnDialog1Open.FilterIndex = 2;
 				frmMain.DefInstance.CmnDialog1Save.FilterIndex = 2;
-				// 1 shows the save dialog and 2 the open dialog. Each copies its name into the
-				// other so both dialogs stay in step. Any other index shows nothing and returns
+				// SaveAs shows the save dialog and OpenFile the open dialog. Each copies its name into
+				// the other so both dialogs stay in step. Any other index shows nothing and returns
 				// the current name.
 				switch (index)
 				{
-				case 1:
+				case Module1.SaveAs:
 					frmMain.DefInstance.CmnDialog1Save.ShowDialog();
 					frmMain.DefInstance.CmnDialog1Open.FileName = frmMain.DefInstance.CmnDialog1Save.FileName;
 					break;
-				case 2:
+				case Module1.OpenFile:
 					frmMain.DefInstance.CmnDialog1Open.ShowDialog();
 					frmMain.DefInstance.CmnDialog1Save.FileName = frmMain.DefInstance.CmnDialog1Open.FileName;
 					break;
@@ -34,10 +34,6 @@ namespace RMA
 			}
 			catch
 			{
-			}
-			if (Information.Err().Number != 0)
-			{
-				return result;
 			}
 			return result;
 		}
@@ -60,7 +56,7 @@ namespace RMA
 		/// Section 1 is the text before the first Delimiter, section 2 the text after it. Any other
 		/// section returns an empty string.
 		/// </summary>
-		internal static string ParseText(string Textline, ref string Delimiter, int Section)
+		internal static string ParseText(string Textline, string Delimiter, int Section)
 		{
 			string result = string.Empty;
 			string text = Module4.DeEqualSign(Textline).Trim();
@@ -99,23 +95,20 @@ namespace RMA
 			{
 				return 0;
 			}
-			int num = 0;
-			int result;
+			int i = 0;
 			for (;;)
 			{
-				if (num > frmMain.DefInstance.cboCulvertNo2.Items.Count - 1)
+				if (i > frmMain.DefInstance.cboCulvertNo2.Items.Count - 1)
 				{
 					break;
 				}
-                if (CulvertNo == Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(frmMain.DefInstance.cboCulvertNo2, num))
+                if (CulvertNo == Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(frmMain.DefInstance.cboCulvertNo2, i))
 				{
-					result = -1;
-					return result;
+					return -1;
 				}
-				num++;
+				i++;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		internal static void PageSwitch()
@@ -123,8 +116,8 @@ namespace RMA
 			frmReport.DefInstance.Frame1.Visible = true;
 			frmReport.DefInstance.cmdNext.Visible = true;
 			frmReport.DefInstance.cmdPrevious.Visible = true;
-			// When LotMT12 is 0, both buttons stay enabled whatever the current position.
-			if (Module1.LotMT12 == 0)
+			// When LotMT12 is Yes, both buttons stay enabled whatever the current position.
+			if (Module1.LotMT12 == Module1.Yes)
 			{
 				frmReport.DefInstance.cmdNext.Enabled = true;
 				frmReport.DefInstance.cmdPrevious.Enabled = true;
@@ -166,58 +159,51 @@ namespace RMA
 
 		internal static string DisplayArea(string AreaEntered, double AreaValue)
 		{
-			string text = " ";
-            
             // AreaEntered must hold "number unit", as in "2 hectares"; with AreaValue 4.94 the
             // result is "2 Ha (4.94 Ac)".
-            double num = double.Parse(Module4.ParseText(AreaEntered, ref text, 1));
-
-            text = " ";
-            string text2 = Module4.ParseText(AreaEntered, ref text, 2);
-			if (text2 == "hectares")
+            double enteredValue = double.Parse(Module4.ParseText(AreaEntered, " ", 1));
+            string unit = Module4.ParseText(AreaEntered, " ", 2);
+			if (unit == "hectares")
 			{
-				text2 = "Ha";
+				unit = "Ha";
 			}
-			if (text2 == "acres")
+			if (unit == "acres")
 			{
-				text2 = "Ac";
+				unit = "Ac";
 			}
 			string result;
-			if (num == AreaValue)
+			if (enteredValue == AreaValue)
 			{
-				result = Conversion.Str(num).Trim() + " " + text2;
+				result = Conversion.Str(enteredValue).Trim() + " " + unit;
 			}
 			else
 			{
-				result = Conversion.Str(num).Trim() + " " + text2 + " (" + Conversion.Str(AreaValue).Trim() + " Ac)";
+				result = Conversion.Str(enteredValue).Trim() + " " + unit + " (" + Conversion.Str(AreaValue).Trim() + " Ac)";
 			}
 			return result;
 		}
 
 		internal static int PageCounter(int LotCount)
 		{
-			int num;
-			int result;
+			int pageCount;
 			if ((LotCount - 12) % 30 == 0)
 			{
 				// The first page holds 12 lots and each later page 30. 42 lots gives 30 % 30 == 0,
 				// so 1 + 1 = 2 pages; 43 lots gives 1 + 2 = 3.
-				num = Convert.ToInt32(Math.Floor((LotCount - 12) / 30.0) + 1.0);
+				pageCount = Convert.ToInt32(Math.Floor((LotCount - 12) / 30.0) + 1.0);
 			}
 			else
 			{
 				// Up to 12 lots always gives one page: 5 lots gives floor(-7 / 30) = -1, and -1 +
 				// 2 = 1.
-				num = Convert.ToInt32(Math.Floor((LotCount - 12) / 30.0) + 2.0);
+				pageCount = Convert.ToInt32(Math.Floor((LotCount - 12) / 30.0) + 2.0);
 			}
-			result = num;
-			return result;
+			return pageCount;
 		}
 
 		internal static int CheckCulvertB4Run(int CulvertIndex)
 		{
 			int num = 0;
-			int result;
 			try
 			{
 				// Zero or empty counts as missing. All fields filled gives -1 after recalculating;
@@ -240,13 +226,7 @@ namespace RMA
 			catch
 			{
 			}
-			if (Information.Err().Number != 0)
-			{
-				result = num;
-				return result;
-			}
-			result = num;
-			return result;
+			return num;
 		}
 
 		internal static void Put2List(string printername)
@@ -254,12 +234,12 @@ namespace RMA
 			System.Collections.IEnumerator enumerator = System.Drawing.Printing.PrinterSettings.InstalledPrinters.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				string text = (string)enumerator.Current;
+				string installedName = (string)enumerator.Current;
 				// The comparison ignores case, but the installed spelling is what gets listed.
 				// Names not installed are dropped.
-				if ((text.ToUpper() == (printername.ToUpper())))
+				if (installedName.ToUpper() == printername.ToUpper())
 				{
-					frmPrinterSelector.DefInstance.cboPrinterList.Items.Add(text);
+					frmPrinterSelector.DefInstance.cboPrinterList.Items.Add(installedName);
 					return;
 				}
 			}
@@ -267,18 +247,18 @@ namespace RMA
 
 		internal static int PrinterPageCounter(int LotCount)
 		{
-			int num;
+			int pageCount;
 			// The printed layout fits 24 lots on the first page and 60 on each later one. 84 lots
 			// gives 2 pages; 85 gives 3.
 			if ((LotCount - 24) % 60 == 0)
 			{
-				num = (int)Conversion.Val(Conversion.Str(Math.Floor((LotCount - 24) / 60.0) + 1.0));
+				pageCount = (int)Conversion.Val(Conversion.Str(Math.Floor((LotCount - 24) / 60.0) + 1.0));
 			}
 			else
 			{
-				num = (int)Conversion.Val(Conversion.Str(Math.Floor((LotCount - 24) / 60.0) + 2.0));
+				pageCount = (int)Conversion.Val(Conversion.Str(Math.Floor((LotCount - 24) / 60.0) + 2.0));
 			}
-			return num;
+			return pageCount;
 		}
 
 		/// <summary>
@@ -286,24 +266,21 @@ namespace RMA
 		/// </summary>
 		internal static int DetCulvertIndex(string ComboText)
 		{
-			int num = 0;
-			int result;
+			int i = 0;
 			for (;;)
 			{
-				if (num > frmMain.DefInstance.cboCulvertNo2.Items.Count - 1)
+				if (i > frmMain.DefInstance.cboCulvertNo2.Items.Count - 1)
 				{
 					break;
 				}
-				string itemString = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(frmMain.DefInstance.cboCulvertNo2, num);
+				string itemString = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(frmMain.DefInstance.cboCulvertNo2, i);
                 if (itemString == ComboText)
 				{
-					result = num;
-					return result;
+					return i;
 				}
-				num++;
+				i++;
 			}
-			result = -1;
-			return result;
+			return -1;
 		}
 
 		internal static void Cleanup4NewCulvert()
@@ -354,7 +331,7 @@ namespace RMA
 
 		internal static void DetRFZone(float X, float Y)
 		{
-			string text = "UNKNOWN";
+			string zone = "UNKNOWN";
             // Only the middle bands, 3120 to 4890 and 7410 to 9750, depend on Y and the boundary
             // lines. If neither boundary covers X, the zone labels are left as they were.
             if (X < 3120f)
@@ -374,19 +351,19 @@ namespace RMA
 			}
 			else
 			{
-				text = Module4.FindZoneAB(X, Y);
-				if (text != "NA")
+				zone = Module4.FindZoneAB(X, Y);
+				if (zone != "NA")
 				{
-					frmMain.DefInstance.lblRFZone.Text = text;
-					frmMain.DefInstance.cboRFzone.Text = text;
+					frmMain.DefInstance.lblRFZone.Text = zone;
+					frmMain.DefInstance.cboRFzone.Text = zone;
 				}
 				else
 				{
-					text = Module4.FindZoneBC(X, Y);
-					if (text != "NA")
+					zone = Module4.FindZoneBC(X, Y);
+					if (zone != "NA")
 					{
-						frmMain.DefInstance.lblRFZone.Text = text;
-						frmMain.DefInstance.cboRFzone.Text = text;
+						frmMain.DefInstance.lblRFZone.Text = zone;
+						frmMain.DefInstance.cboRFzone.Text = zone;
 					}
 				}
 			}
@@ -395,71 +372,65 @@ namespace RMA
 		internal static string FindZoneAB(float X, float Y)
 		{
 			string result = string.Empty;
-			double num = 0.0;
-			int num2 = 1;
-			string result2;
+			double margin = 0.0;
+			int segment = 1;
 			for (;;)
 			{
-				if (num2 > 8)
+				if (segment > 8)
 				{
 					break;
 				}
 				// Segments are tried in index order, so an X on a shared end uses the
 				// lower-indexed segment.
-				if (Module1.ZoneAB[num2 - 1].XL <= X && X <= Module1.ZoneAB[num2 - 1].XR)
+				if (Module1.ZoneAB[segment - 1].XL <= X && X <= Module1.ZoneAB[segment - 1].XR)
 				{
 					// Y <= A*X + b is zone A and anything greater is zone B. For A = 0, b = 100, Y
 					// = 80: 100 - 80 = 20 >= 0, so A.
-					num = Module1.ZoneAB[num2 - 1].A * X - Y + Module1.ZoneAB[num2 - 1].b;
+					margin = Module1.ZoneAB[segment - 1].A * X - Y + Module1.ZoneAB[segment - 1].b;
 					
-                    if (num >= 0.0)
+                    if (margin >= 0.0)
 					{
 						result = "A";
 					}
-                    if (num < 0.0)
+                    if (margin < 0.0)
 					{
 						result = "B";
 					}
-					result2 = result;
-					return result2;
+					return result;
 				}
-				num2++;
+				segment++;
 			}
-			result2 = "NA";
-			return result2;
+			return "NA";
 		}
 
 		internal static string FindZoneBC(float X, float Y)
 		{
 			string result = string.Empty;
-			double num = 0.0;
-			int num2 = 1;
-			string result2;
+			double margin = 0.0;
+			int segment = 1;
 			for (;;)
 			{
-				if (num2 > 8)
+				if (segment > 8)
 				{
 					break;
 				}
-				if (Module1.ZoneBC[num2 - 1].XL <= X && X <= Module1.ZoneBC[num2 - 1].XR)
+				if (Module1.ZoneBC[segment - 1].XL <= X && X <= Module1.ZoneBC[segment - 1].XR)
 				{
 					// Y <= A*X + b is zone B and anything greater is zone C.
-					num = Module1.ZoneBC[num2 - 1].A * X - Y + Module1.ZoneBC[num2 - 1].b;
-					if (num >= 0.0)
+					margin = Module1.ZoneBC[segment - 1].A * X - Y + Module1.ZoneBC[segment - 1].b;
+					if (margin >= 0.0)
 					{
 						result = "B";
 					}
-					if (num < 0.0)
+					if (margin < 0.0)
 					{
 						result = "C";
 					}
-					result2 = result;
-					return result2;
+					return result;
 				}
-				num2++;
+				segment++;
 			}
-			result2 = "NA";
-			return result2;
+			return "NA";
 		}
 
 		internal static void CleanupAfterLastDelete()
@@ -481,17 +452,17 @@ namespace RMA
 
 		internal static void PrinterList()
 		{
-			string text = string.Empty;
+			string line = string.Empty;
 			// File number 1 must not already be open elsewhere when this runs.
 			FileSystem.FileOpen(1, Module1.path, OpenMode.Input, OpenAccess.Default, OpenShare.Default);
 			while (!FileSystem.EOF(1))
 			{
-				text = FileSystem.LineInput(1);
+				line = FileSystem.LineInput(1);
                 // Any line containing an apostrophe is treated as a comment and skipped, as are
                 // blank lines.
-                if ((text.IndexOf('\'') + 1) == 0 && text.Length > 0)
+                if ((line.IndexOf('\'') + 1) == 0 && line.Length > 0)
 				{
-					Module4.Put2List(text);
+					Module4.Put2List(line);
 				}
 			}
 			FileSystem.FileClose(new int[]

@@ -365,23 +365,17 @@ namespace RMA
 				TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
 				frmMain.DefInstance.cboRFzone.Text = Module4.DeEqualSign(TextLine);
 
-				string strAext = " ";
 				TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
-				frmMain.DefInstance.txtEleRemote.Text = Module4.ParseText(TextLine, ref strAext, 1);
-				string strUext = " ";
-				frmMain.DefInstance.cboRemoteUnit.Text = Module4.ParseText(TextLine, ref strUext, (2));
+				frmMain.DefInstance.txtEleRemote.Text = Module4.ParseText(TextLine, " ", 1);
+				frmMain.DefInstance.cboRemoteUnit.Text = Module4.ParseText(TextLine, " ", 2);
 
-				string strAct = " ";
 				TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
-				frmMain.DefInstance.txtEleCulvert.Text = Module4.ParseText(TextLine, ref strAct, 1);
-				string strUct = " ";
-				frmMain.DefInstance.cboCulvertUnit.Text = Module4.ParseText(TextLine, ref strUct, (2));
+				frmMain.DefInstance.txtEleCulvert.Text = Module4.ParseText(TextLine, " ", 1);
+				frmMain.DefInstance.cboCulvertUnit.Text = Module4.ParseText(TextLine, " ", 2);
 
-				string strAle = " ";
 				TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
-				frmMain.DefInstance.txtLenTravel.Text = Module4.ParseText(TextLine, ref strAle, 1);
-				string strUle = " ";
-				frmMain.DefInstance.cboTravelUnit.Text = Module4.ParseText(TextLine, ref strUle, (2));
+				frmMain.DefInstance.txtLenTravel.Text = Module4.ParseText(TextLine, " ", 1);
+				frmMain.DefInstance.cboTravelUnit.Text = Module4.ParseText(TextLine, " ", 2);
 
 				TextLine = Microsoft.VisualBasic.FileSystem.LineInput(2);
 				frmMain.DefInstance.txtCorFactor.Text = Module4.DeEqualSign(TextLine).Trim();
@@ -503,33 +497,21 @@ namespace RMA
 										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.RainfallZone = Module4.DeEqualSign(TextLine);
 										break;
 									case 2:
-										string strAext = " ";
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleRemoteValue = Convert.ToDouble(Module4.ParseText(Module4.DeEqualSign(TextLine), ref strAext, 1));
-										string strUext = " ";
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleRemoteUnit = Module4.ParseText(Module4.DeEqualSign(TextLine), ref strUext, (2));
-										string es1 = " ";
-										string eu1 = " ";
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleRemoteValue = Convert.ToDouble(Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 1));
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleRemoteUnit = Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 2);
 										// Keeps both the entered value with its unit and the
 										// result of ConvertLength on them.
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleRemote = Module3.ConvertLength(Microsoft.VisualBasic.Conversion.Val(Module4.ParseText(Module4.DeEqualSign(TextLine), ref es1, 1)), Module4.ParseText(Module4.DeEqualSign(TextLine), ref eu1, 2));
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleRemote = Module3.ConvertLength(Microsoft.VisualBasic.Conversion.Val(Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 1)), Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 2));
 										break;
 									case 3:
-										string strAct = " ";
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleCulvertValue = Convert.ToDouble(Module4.ParseText(Module4.DeEqualSign(TextLine), ref strAct, 1));
-										string strUct = " ";
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleCulvertUnit = Module4.ParseText(Module4.DeEqualSign(TextLine), ref strUct, (2));
-										string cs1 = " ";
-										string cu1 = " ";
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleCulvert = Module3.ConvertLength(Microsoft.VisualBasic.Conversion.Val(Module4.ParseText(Module4.DeEqualSign(TextLine), ref cs1, 1)), Module4.ParseText(Module4.DeEqualSign(TextLine), ref cu1, 2));
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleCulvertValue = Convert.ToDouble(Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 1));
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleCulvertUnit = Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 2);
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.EleCulvert = Module3.ConvertLength(Microsoft.VisualBasic.Conversion.Val(Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 1)), Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 2));
 										break;
 									case 4:
-										string strAle = " ";
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.LenTravelValue = Convert.ToDouble(Module4.ParseText(Module4.DeEqualSign(TextLine), ref strAle, 1));
-										string strUle = " ";
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.LenTravelUnit = Module4.ParseText(Module4.DeEqualSign(TextLine), ref strUle, (2));
-										string les1 = " ";
-										string leu1 = " ";
-										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.LenTravel = Module3.ConvertLength(Microsoft.VisualBasic.Conversion.Val(Module4.ParseText(Module4.DeEqualSign(TextLine), ref les1, 1)), Module4.ParseText(Module4.DeEqualSign(TextLine), ref leu1, 2));
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.LenTravelValue = Convert.ToDouble(Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 1));
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.LenTravelUnit = Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 2);
+										Module1.PjtCulvert[TotalCuvertNo].CulvertIntInfo.LenTravel = Module3.ConvertLength(Microsoft.VisualBasic.Conversion.Val(Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 1)), Module4.ParseText(Module4.DeEqualSign(TextLine), " ", 2));
 										break;
 
 									case 5:
