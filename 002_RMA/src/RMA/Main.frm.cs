@@ -157,11 +157,7 @@ namespace RMA
 				Module1.CulvertIndex = Module4.DetCulvertIndex(DefInstance.cboCulvertNo2.Text);
 			}
 			
-			if (Module1.CulvertIndex < 0)
-			{
-				
-			}
-			else
+			if (Module1.CulvertIndex >= 0)
 			{
 				// A negative result from the input check stops before any intensity is assigned or
 				// looked up.
@@ -220,20 +216,20 @@ namespace RMA
 				// Conversion.Val reads the leading number and gives 0 for empty or non-numeric
 				// text. Example: "25" gives 25.
 				Module1.ReturnPeriod = Convert.ToInt32(Conversion.Val(DefInstance.cboretPeriod.Text));
-				int ListIdx = DefInstance.lstAreaInfo.Items.Count;
+				int ListCount = DefInstance.lstAreaInfo.Items.Count;
 				
 				Module1.PjtCulvert[Module1.CulvertIndex].LotCount = DefInstance.lstAreaInfo.Items.Count.ToString();
-				if (ListIdx == 0)
+				if (ListCount == 0)
 				{
 					// With no lots left, the remove-all path resets totals, the description and
 					// the lot array.
 					cmdRemoveAll_Click(cmdRemoveAll, new EventArgs());
 				}
-				else if (ListIdx > 0)
+				else if (ListCount > 0)
 				{
 					// Trims the lot array to the remaining list count before SetAreaData and CalAC
 					// run for this culvert.
-					Module1.PjtCulvert[Module1.CulvertIndex].CulvertLot = ArraysHelper.RedimPreserve(Module1.PjtCulvert[Module1.CulvertIndex].CulvertLot, new int[] { ListIdx });
+					Module1.PjtCulvert[Module1.CulvertIndex].CulvertLot = ArraysHelper.RedimPreserve(Module1.PjtCulvert[Module1.CulvertIndex].CulvertLot, new int[] { ListCount });
 					Module2.SetAreaData();
 					Module2.CalAC(Module1.CulvertIndex);
 				}
@@ -378,16 +374,12 @@ namespace RMA
 		
 		private void frmMain_FormClosing(Object eventSender, FormClosingEventArgs eventArgs)
 		{
-			int Cancel = eventArgs.Cancel ? 1 : 0;
-			int UnloadMode = (int) eventArgs.CloseReason;
 			// The close box gives UserClosing, VB6's UnloadMode 0. Only then does closing go
-			// through the save prompt in mnuExit_Click. Cancel is passed back unchanged.
-			if (UnloadMode == (int) CloseReason.UserClosing)
+			// through the save prompt in mnuExit_Click.
+			if (eventArgs.CloseReason == CloseReason.UserClosing)
 			{
 				mnuExit_Click(mnuExit, new EventArgs());
 			}
-			
-			eventArgs.Cancel = Cancel != 0;
 		}
 		
 		private void lblCorFactor_TextChanged(Object eventSender, EventArgs eventArgs)
@@ -549,7 +541,7 @@ namespace RMA
 					}
 					else
 					{
-						Module1.Filename = Module4.GetFileName(1);
+						Module1.Filename = Module4.GetFileName(Module1.SaveAs);
 						if (Module1.Filename.Length == 0)
 						{
 							return ;
@@ -596,7 +588,7 @@ namespace RMA
 				}
 				else
 				{
-					Module1.Filename = Module4.GetFileName(1);
+					Module1.Filename = Module4.GetFileName(Module1.SaveAs);
 					if (Module1.Filename.Length == 0)
 					{
 						return ;
@@ -647,12 +639,12 @@ namespace RMA
 			
 			// Verify that the file is an RMA file or a CR18 exported file that can be used
 			// in RMA (File contains "[Culvert Sizing"  )
-			if (Module1.IsOpen == 0)
+			if (Module1.IsOpen == Module1.Yes)
 			{
 				mnuNew_Click(mnuNew, new EventArgs());
 			}
 			int FormatCheck = 0;
-			Module1.Filename = Module4.GetFileName(2);
+			Module1.Filename = Module4.GetFileName(Module1.OpenFile);
 			
 			if (Module1.Filename.Length == 0)
 			{
@@ -679,7 +671,7 @@ namespace RMA
 			DefInstance.cmdAdd.Enabled = true;
 			DefInstance.cmdRemove.Enabled = true;
 			DefInstance.cmdRemoveAll.Enabled = true;
-			Module1.IsOpen = 0;
+			Module1.IsOpen = Module1.Yes;
 		}
 		
 		public void mnuRun_Click(Object eventSender, EventArgs eventArgs)
@@ -707,7 +699,7 @@ namespace RMA
 			else
 			{
 				//File is untitled
-				NewFileName = Module4.GetFileName(1);
+				NewFileName = Module4.GetFileName(Module1.SaveAs);
 				if (NewFileName.Length == 0)
 				{
 					return ;
@@ -736,7 +728,7 @@ namespace RMA
 		
 		public void mnuSaveAs_Click(Object eventSender, EventArgs eventArgs)
 		{
-			string Response = String.Empty;
+			DialogResult Response = DialogResult.None;
 			
 			// The six project fields are checked in this order. Only the first empty one is
 			// reported and focused.
@@ -773,7 +765,7 @@ namespace RMA
 			else
 			{
 				
-				string OutputFile = Module4.GetFileName(1);
+				string OutputFile = Module4.GetFileName(Module1.SaveAs);
 				
 				if (OutputFile.Length == 0)
 				{
@@ -781,10 +773,9 @@ namespace RMA
 				}
 				if (FileSystem.Dir(OutputFile, FileAttribute.Normal) != "")
 				{
-					Response = ((int) MessageBox.Show("File has already existed, overwrite it?", Application.ProductName, MessageBoxButtons.YesNo)).ToString();
-					// 6 is the numeric value of DialogResult.Yes. Any other answer leaves the file
-					// and title untouched.
-					if (Response == (6).ToString())
+					Response = MessageBox.Show("File has already existed, overwrite it?", Application.ProductName, MessageBoxButtons.YesNo);
+					// Any answer other than Yes leaves the file and title untouched.
+					if (Response == System.Windows.Forms.DialogResult.Yes)
 					{
 						Module5.Write2File(ref OutputFile);
 						DefInstance.Text = OutputFile;
@@ -814,8 +805,8 @@ namespace RMA
                 {
                     return;
                 }
-                // Changes are made only while IsWriting is -1 and a culvert is selected.
-                if (Module1.CulvertIndex >= 0 && Module1.IsWriting == -1)
+                // Changes are made only while IsWriting is No and a culvert is selected.
+                if (Module1.CulvertIndex >= 0 && Module1.IsWriting == Module1.No)
                 {
                     DefInstance.cboTCFactorList.Visible = true;
                     DefInstance.txtCorFactor.Visible = false;
@@ -866,7 +857,7 @@ namespace RMA
                 {
                     return;
                 }
-                if (Module1.CulvertIndex >= 0 && Module1.IsWriting == -1)
+                if (Module1.CulvertIndex >= 0 && Module1.IsWriting == Module1.No)
                 {
                     DefInstance.cboTCFactorList.Visible = false;
                     DefInstance.txtCorFactor.Visible = true;

@@ -253,7 +253,7 @@ namespace RMA
 		public const int SaveAs = 1;
 		public const int OpenFile = 2;
 		/// <summary>
-		/// Yes is 0 and No is -1. Initialize sets IsWriting and IsOpen to -1, the same value as No.
+		/// Yes is 0 and No is -1. Initialize sets IsWriting and IsOpen to No.
 		/// </summary>
 		public const int Yes = 0;
 		public const int No = -1;
@@ -761,7 +761,7 @@ namespace RMA
 			Module1.TCFactorList[6] = "cultivated farmland";
 			// This replaces the field initializer value of 1.
 			Module1.CulvertIndex = -111;
-			Module1.IsWriting = -1;
+			Module1.IsWriting = Module1.No;
 			// Each segment's XR must equal the XL of the one before it, as described at ZoneAB.
 			Module1.ZoneAB[0].XR = 4890f;
 			Module1.ZoneAB[0].XL = 4680f;
@@ -837,7 +837,7 @@ namespace RMA
 			Module1.MySummaryQ[5].ReturnPeriod = 100;
 			Module1.MySummaryQ[6].ReturnPeriod = 500;
 			// Set last, after every table is filled.
-			Module1.IsOpen = -1;
+			Module1.IsOpen = Module1.No;
 		}
 	}
 }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.VisualBasic;
 using Zenletia.VB6.Utils;
-using System.Runtime.InteropServices;
 using Microsoft.VisualBasic.Compatibility.VB6;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -51,7 +50,7 @@ namespace RMA
 			// This runs before the initializing check, so it resizes on every text change. The
 			// array is kept 1000 slots longer than the list so that indexes found from the list
 			// stay in bounds. With 3 IDs listed it holds 1003 entries.
-			Module1.PjtCulvert = (Module1.CulvertInfo[])ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[]{this.cboCulvertNo2.Items.Count + 1000});
+			Module1.PjtCulvert = ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[]{this.cboCulvertNo2.Items.Count + 1000});
 			if (this.isInitializingComponent)
 			{
 				return;
@@ -70,7 +69,7 @@ namespace RMA
 			DefInstance.cboCulvertNo1.Text = DefInstance.cboCulvertNo2.Text;
 			// Intensity is rebuilt from stored values when a rainfall zone has been saved for this
 			// culvert. Otherwise the elevation, length and factor boxes are cleared.
-			if ( Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.RainfallZone.Length > 0 && Marshal.SizeOf(Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.EleRemoteValue) > 0)
+			if ( Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.RainfallZone.Length > 0)
 			{
 				Module3.Write2Int(Module1.CulvertIndex);
 				Module3.AssignIntensity(Module1.CulvertIndex);
@@ -118,7 +117,7 @@ namespace RMA
 			// write. With index 5 and upper bound 4 the new length is 6.
 			if (Module1.CulvertIndex > Module1.PjtCulvert.GetUpperBound(0))
 			{
-				Module1.PjtCulvert = (Module1.CulvertInfo[])ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[] { Module1.CulvertIndex + 1 });
+				Module1.PjtCulvert = ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[] { Module1.CulvertIndex + 1 });
 			}
 			Module1.PjtCulvert[Module1.CulvertIndex].CulvertNo = DefInstance.cboCulvertNo2.Text;
 			// The lot count is kept as text. A culvert with no sub-areas gets "0" rather than an
@@ -127,7 +126,7 @@ namespace RMA
 			{
 				Module1.PjtCulvert[Module1.CulvertIndex].LotCount = "0";
 			}
-			if ( Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.RainfallZone.Length > 0 && Marshal.SizeOf(Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.EleRemoteValue) > 0)
+			if ( Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.RainfallZone.Length > 0)
 			{
 				Module3.Write2Int(Module1.CulvertIndex);
 			}
@@ -197,11 +196,10 @@ namespace RMA
 				Module1.CulvertIndex = Module4.DetCulvertIndex(DefInstance.cboCulvertNo2.Text);
 				// This sizes the array to exactly the item count and drops any spare slots added
 				// elsewhere. With 4 IDs the length is 4.
-				Module1.PjtCulvert = (Module1.CulvertInfo[])ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[]{this.cboCulvertNo2.Items.Count});
-				int tempForEndVar = this.cboCulvertNo2.Items.Count - 1;
+				Module1.PjtCulvert = ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[]{this.cboCulvertNo2.Items.Count});
 				// Every slot is re-stamped from the list, so PjtCulvert[i].CulvertNo always
 				// matches item i of cboCulvertNo2.
-				for (int i = 0; i <= tempForEndVar; i++)
+				for (int i = 0; i <= this.cboCulvertNo2.Items.Count - 1; i++)
 				{
 					Module1.PjtCulvert[i].CulvertNo = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(this.cboCulvertNo2, i);
 				}
@@ -249,9 +247,8 @@ namespace RMA
 				Module1.CulvertIndex = Module4.DetCulvertIndex(DefInstance.cboCulvertNo2.Text);
 				// Here the array keeps 1000 spare slots beyond the item count, unlike the Enter
 				// path.
-				Module1.PjtCulvert = (Module1.CulvertInfo[])ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[]{this.cboCulvertNo2.Items.Count + 1000});
-				int tempForEndVar2 = this.cboCulvertNo2.Items.Count - 1;
-				for (int i = 0; i <= tempForEndVar2; i++)
+				Module1.PjtCulvert = ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[]{this.cboCulvertNo2.Items.Count + 1000});
+				for (int i = 0; i <= this.cboCulvertNo2.Items.Count - 1; i++)
 				{
 					Module1.PjtCulvert[i].CulvertNo = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(this.cboCulvertNo2, i);
 				}
@@ -303,11 +300,10 @@ namespace RMA
 			{
 				return;
 			}
-			// -1 is the VB True value. A unit picked from the list is saved only while IsWriting
-			// holds it, whereas the TextChanged handler saves without that check.
-			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == (short) -1)
+			// A unit picked from the list is saved only while IsWriting is No, whereas the
+			// TextChanged handler saves without that check.
+			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == Module1.No)
 			{
-				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.EleCulvertUnit = DefInstance.cboCulvertUnit.Text;
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.EleCulvertUnit = DefInstance.cboCulvertUnit.Text;
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.EleCulvert = Module3.ConvertLength(Conversion.Val(DefInstance.txtEleCulvert.Text), DefInstance.cboCulvertUnit.Text);
 			}
@@ -343,9 +339,8 @@ namespace RMA
 			{
 				return;
 			}
-			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == (short) -1)
+			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == Module1.No)
 			{
-				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.EleRemoteUnit = DefInstance.cboRemoteUnit.Text;
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.EleRemoteUnit = DefInstance.cboRemoteUnit.Text;
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.EleRemote = Module3.ConvertLength(Conversion.Val(DefInstance.txtEleRemote.Text), DefInstance.cboRemoteUnit.Text);
 			}
@@ -420,7 +415,7 @@ namespace RMA
 			{
 				return;
 			}
-			if (Module1.CulvertIndex >= 0  && Module1.IsWriting == (short) -1)
+			if (Module1.CulvertIndex >= 0  && Module1.IsWriting == Module1.No)
 			{
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.RainfallZone = DefInstance.cboRFzone.Text;
 			}
@@ -432,7 +427,7 @@ namespace RMA
 			{
 				return;
 			}
-			if (Module1.CulvertIndex >= 0  && Module1.IsWriting == (short) -1)
+			if (Module1.CulvertIndex >= 0  && Module1.IsWriting == Module1.No)
 			{
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.RainfallZone = DefInstance.cboRFzone.Text;
 			}
@@ -467,7 +462,7 @@ namespace RMA
 			{
 				return;
 			}
-			if (Idx >= 0 && Module1.IsWriting == (short) -1)
+			if (Idx >= 0 && Module1.IsWriting == Module1.No)
 			{
 				Module1.PjtCulvert[Idx].ReturnPeriod = cboretPeriod.Text;
 			}
@@ -480,7 +475,7 @@ namespace RMA
 			{
 				return;
 			}
-			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == (short) -1)
+			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == Module1.No)
 			{
 				Module1.PjtCulvert[Module1.CulvertIndex].ReturnPeriod = cboretPeriod.Text;
 			}
@@ -516,7 +511,7 @@ namespace RMA
 
 		private void cboTCFactorList_SelectedIndexChanged(Object eventSender, EventArgs eventArgs)
 		{
-			Module1.IsOpen = 0;
+			Module1.IsOpen = Module1.Yes;
 			// List positions map to factors as follows: 0 to 2 give 1, 3 gives 2, 4 gives 0.4, 5
 			// gives 0.2 and 6 gives 1.5. Any other index leaves the previous text in place.
 			switch(cboTCFactorList.SelectedIndex)
@@ -542,12 +537,12 @@ namespace RMA
 					break;
 			}
 			// The factor text is set even with no culvert selected. The source is recorded only
-			// for a selected culvert while IsWriting is True.
+			// for a selected culvert while IsWriting is No.
 			if (Module1.CulvertIndex < 0)
 			{
 				return;
 			}
-			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == (short) -1)
+			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == Module1.No)
 			{
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.Factor4TCSource = "Design Manual";
 			}
@@ -578,7 +573,7 @@ namespace RMA
 			{
 				return;
 			}
-			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == (short) -1)
+			if (Module1.CulvertIndex >= 0 && Module1.IsWriting == Module1.No)
 			{
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.LenTravelValue = Conversion.Val(DefInstance.txtLenTravel.Text);
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.LenTravelUnit = DefInstance.cboTravelUnit.Text;
@@ -595,9 +590,8 @@ namespace RMA
 			{
 				return;
 			}
-			if (Module1.CulvertIndex >= 0  && Module1.IsWriting == (short) -1)
+			if (Module1.CulvertIndex >= 0  && Module1.IsWriting == Module1.No)
 			{
-				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.LenTravelUnit = DefInstance.cboTravelUnit.Text;
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.LenTravelUnit = DefInstance.cboTravelUnit.Text;
 				Module1.PjtCulvert[Module1.CulvertIndex].CulvertIntInfo.LenTravel = Module3.ConvertLength(Conversion.Val(DefInstance.txtLenTravel.Text), DefInstance.cboTravelUnit.Text);
 			}
@@ -702,11 +696,10 @@ namespace RMA
 			// Floor used for C lookups. 2.5 becomes 2.
 			Module1.ReturnPeriod = Convert.ToInt32(Conversion.Val(DefInstance.cboretPeriod.Text));
 			int LotCount = DefInstance.lstAreaInfo.Items.Count;
-			ref Module1.CulvertInfo tempRefParam = ref Module1.PjtCulvert[Module1.CulvertIndex];
-			tempRefParam.LotCount = DefInstance.lstAreaInfo.Items.Count.ToString();
+			Module1.PjtCulvert[Module1.CulvertIndex].LotCount = DefInstance.lstAreaInfo.Items.Count.ToString();
 			// CulvertLot is resized to one slot per row in lstAreaInfo before SetAreaData and
 			// CalAC run.
-			Module1.PjtCulvert[Module1.CulvertIndex].CulvertLot = (Module1.LotInfo[])ArraysHelper.RedimPreserve(Module1.PjtCulvert[Module1.CulvertIndex].CulvertLot, new int[]{LotCount});
+			Module1.PjtCulvert[Module1.CulvertIndex].CulvertLot = ArraysHelper.RedimPreserve(Module1.PjtCulvert[Module1.CulvertIndex].CulvertLot, new int[]{LotCount});
 			Module2.SetAreaData();
 			Module2.CalAC(Module1.CulvertIndex);
 			txtArea.Text = "";
@@ -740,12 +733,11 @@ namespace RMA
 			}
 			cboCulvertNo1.Items.Add(cboCulvertNo2.Text);
 			cboCulvertNo2.Items.Add(cboCulvertNo2.Text);
-			int tempForEndVar = this.cboCulvertNo2.Items.Count - 1;
 			// The array is resized on each pass to the item count plus one, then each slot takes
 			// the ID at the same list position.
-			for (int i = 0; i <= tempForEndVar; i++)
+			for (int i = 0; i <= this.cboCulvertNo2.Items.Count - 1; i++)
 			{
-				Module1.PjtCulvert = (Module1.CulvertInfo[])ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[]{this.cboCulvertNo2.Items.Count + 1});
+				Module1.PjtCulvert = ArraysHelper.RedimPreserve(Module1.PjtCulvert, new int[]{this.cboCulvertNo2.Items.Count + 1});
 				Module1.PjtCulvert[i].CulvertNo = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemString(this.cboCulvertNo2, i);
 			}
 			cboCulvertNo2.Text = "";
