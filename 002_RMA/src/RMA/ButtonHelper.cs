@@ -9,15 +9,15 @@ namespace RMA
 		/// <summary>
 		/// One helper per ButtonHelper; every SetStyle call is passed through to it.
 		/// </summary>
-		private CommandButtonHelper commandButtonHelper1 = new CommandButtonHelper();
+		private CommandButtonHelper commandButtonHelper = new CommandButtonHelper();
 		
 		public void  SetMaskColor(Button myBtn, Color myColor)
 		{
 		}
 		
-		public void  SetStyle(Button myBtn, int myInt)
+		public void  SetStyle(Button myBtn, int style)
 		{
-			commandButtonHelper1.SetStyle(myBtn, myInt);
+			commandButtonHelper.SetStyle(myBtn, style);
 		}
 	}
 }

@@ -272,19 +272,19 @@ namespace RMA
 			Module1.path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\printers.txt";
 			Module1.summarypath = Path.GetTempPath() + "RMAsummary.txt";
 
-			frmAgree f = new frmAgree();
+			frmAgree agreeForm = new frmAgree();
 
             // Agree returns OK and Disagree returns Cancel; anything but OK ends the program
             // without the later forms.
-            DialogResult drAgree = f.ShowDialog();
+            DialogResult drAgree = agreeForm.ShowDialog();
 
-            f.Dispose();
+            agreeForm.Dispose();
 
             if (drAgree == DialogResult.OK)
             {
-                frmFront f2 = new frmFront();
-                f2.ShowDialog();
-                f2.Dispose();
+                frmFront frontForm = new frmFront();
+                frontForm.ShowDialog();
+                frontForm.Dispose();
 
                 System.Windows.Forms.Application.Run(frmMain.DefInstance);
             }

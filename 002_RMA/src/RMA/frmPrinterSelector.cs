@@ -464,8 +464,7 @@ namespace RMA
 		}
 		private void cmdOK_Click(Object eventSender, EventArgs eventArgs)
 		{
-			double lNbrPage = 0.0;
-			string sSQLStmt = String.Empty;
+			int lNbrPage = 0;
 			DialogResult iAnswer = 0;
 			int iOPTION = 0;
 			int iChkMsg = -11;
@@ -496,7 +495,7 @@ namespace RMA
 			switch ( iOPTION)
 			{
 				case 3 : 
-					Module6.Print2FileCrtCulvert(txtFileLocation.Text.Trim(), (int) Module1.CulvertIndex);
+					Module6.Print2FileCrtCulvert(txtFileLocation.Text.Trim(), Module1.CulvertIndex);
 					break;
 				case 4 : 
 					// Every culvert is checked before the file is written. The first one that
@@ -507,7 +506,7 @@ namespace RMA
 						// A result of zero or more means the culvert's data is not sufficient.
 						if (iChkMsg >= 0)
 						{
-							Module1.CulvertIndex = (int) iChkMsg;
+							Module1.CulvertIndex = iChkMsg;
 							MessageBox.Show("Information for Culvert ID: \" " + Module1.PjtCulvert[iChkMsg].CulvertNo + " \"  is not sufficient", Application.ProductName);
 							return;
 						}
@@ -520,9 +519,9 @@ namespace RMA
 						// The list holds the installed spelling, so both sides are upper-cased.
 						if (printer.ToUpper() == DefInstance.cboPrinterList.Text.ToUpper())
 						{
-							System.Drawing.Printing.PrinterSettings MV6271002PrinterSettings = new System.Drawing.Printing.PrinterSettings();
-							MV6271002PrinterSettings.PrinterName = printer;
-							Zenletia.VB6.VB.PrinterHelper.Printer.PrinterSettings = MV6271002PrinterSettings;
+							System.Drawing.Printing.PrinterSettings printerSettings = new System.Drawing.Printing.PrinterSettings();
+							printerSettings.PrinterName = printer;
+							Zenletia.VB6.VB.PrinterHelper.Printer.PrinterSettings = printerSettings;
 							break;
 						}
 					}
@@ -556,7 +555,7 @@ namespace RMA
 								lNbrPage = Module4.PrinterPageCounter(Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CulvertIndex].LotCount))));
 								// Page 1 uses the first-page layout. Later pages pass their page
 								// number so the continuation layout can pick its lots.
-								for (int i = 1; i <= Convert.ToInt32(lNbrPage); i++)
+								for (int i = 1; i <= lNbrPage; i++)
 								{
 									switch ( i)
 									{
@@ -590,7 +589,7 @@ namespace RMA
 								else
 								{
 									lNbrPage = Module4.PrinterPageCounter(Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[i].LotCount))));
-									for (int j = 1; j <= Convert.ToInt32(lNbrPage); j++)
+									for (int j = 1; j <= lNbrPage; j++)
 									{
 										switch ( j)
 										{
@@ -618,7 +617,7 @@ namespace RMA
 		{
 			DialogResult iAnswer = 0;
 			// An empty name means no file was chosen, and the previous path stays.
-			string sFile = Module4.GetFileName(1);
+			string sFile = Module4.GetFileName(Module1.SaveAs);
 
 			if (sFile.Length == 0)
 			{

@@ -229,7 +229,6 @@ namespace RMA
 				//--------------------------------------
 				// next button pushed, show next screen
 				//--------------------------------------
-				string temp = String.Empty;
 				if ((Module1.ScreenPage == 0))
 				{
 					//>>
@@ -303,9 +302,6 @@ namespace RMA
 								DefInstance.Close();
 								Module6.Print2ScreenMT12(Module1.ScreenPage, Module1.CurrentCulvertIndex,Convert.ToInt32(Math.Floor(Conversion.Val(Module1.PjtCulvert[Module1.CurrentCulvertIndex].LotCount))));
 								DefInstance.Show();
-							}
-							else
-							{
 							}
 						}
 					}
@@ -400,7 +396,7 @@ namespace RMA
 						{
 								
 							// must be 100% info and therefore U.B. is at 0
-							Module1.ScreenPage = Convert.ToInt32(Module1.ToDisplay.GetUpperBound(0)) - 1;
+							Module1.ScreenPage = Module1.ToDisplay.GetUpperBound(0) - 1;
 							if (Module1.ScreenPage > 1)
 							{
 								DefInstance.Close();
