@@ -7,8 +7,6 @@ namespace Microsoft.VisualBasic.Compatibility.VB6
 {
     public enum ScaleMode
     {
-        Twips = 1,
-        Pixels = 3,
         Characters = 4
     }
 
@@ -37,7 +35,7 @@ namespace Microsoft.VisualBasic.Compatibility.VB6
         public static float FromPixelsY(float pixels, ScaleMode scale)
         {
             double twips = pixels * TwipsPerPixel;
-            return (float)(scale == ScaleMode.Characters ? twips / 240.0 : scale == ScaleMode.Twips ? twips : pixels);
+            return (float)(scale == ScaleMode.Characters ? twips / 240.0 : pixels);
         }
 
         public static Font FontChangeBold(Font font, bool bold)

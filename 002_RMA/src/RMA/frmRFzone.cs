@@ -104,8 +104,8 @@ namespace RMA
 		#endregion
 		private void picMap_Paint(Object eventSender, PaintEventArgs eventArgs)
 		{
-			// Stands in for the missing map art: the A/B and B/C boundaries, each segment y = A·x + b
-			// in twips, at 15 twips to a pixel.
+			// Draws the A/B and B/C boundaries, each segment y = A·x + b in twips, at 15 twips to a
+			// pixel.
 			for (int n = 0; n <= 7; n++)
 			{
 				DrawBoundary(eventArgs.Graphics, Module1.ZoneAB[n]);
